@@ -1,5 +1,3 @@
-using VALSALOR.Tools.ProcessMonitoring.FileMonitoring;
-
 namespace VALSALOR.Tools.ProcessMonitoring
 {
    /// <summary>

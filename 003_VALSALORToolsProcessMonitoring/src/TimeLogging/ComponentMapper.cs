@@ -1,5 +1,5 @@
-using Microsoft.Practices.Unity;
-using VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI.CLI;
+using Unity;
+using VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI.GUI;
 
 namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
 {
@@ -18,8 +18,8 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
 			container.RegisterType<IProcessLoggerGroup, ProcessLoggerGroup>();
 			container.RegisterType<ISystemPerformance, SystemPerformance>();
 
-			container.RegisterType<IProgram, UI.CLI.Program>();
-			container.RegisterType<TimeLogging.UI.IMainView, MainView>();
+			container.RegisterType<IProgram, UI.GUI.Program>();
+			container.RegisterType<TimeLogging.UI.IMainView, MainForm>();
 			container.RegisterType<TimeLogging.UI.IUiDialogs, UiDialogs>();
 
 			return container;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Timers;
-using VALSALOR.Tools.ProcessMonitoring.TimeLogging.Interface;
-using VALSALOR.Tools.ProcessMonitoring.WindowForm.FormProperties;
 using NLog;
 
 namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging

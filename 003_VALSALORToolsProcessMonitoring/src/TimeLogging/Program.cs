@@ -1,5 +1,5 @@
-using VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI.CLI;
-using Microsoft.Practices.Unity;
+using System;
+using Unity;
 using VALSALOR.Tools.ProcessMonitoring.TimeLogging;
 
 
@@ -7,11 +7,14 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
 {
 	class Program
     {
+		[STAThread]
 		static void Main(string[] args)
         {
             // Resolving IProgram also builds every dependency it needs from the registrations in
             // ComponentMapper.Map.
             var container = ComponentMapper.Map();
+            // ProcessTimeLoggerSettings resolves its dialogs through the service locator.
+            ServiceLocator.SetDiContainer(container);
             var program = container.Resolve<IProgram>();
             program.Run(args);
         }

@@ -77,7 +77,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// </summary>
         public override Infragistics.Win.AppStyling.UIRole UIRole
         {
-            get { return Infragistics.Win.AppStyling.StyleUtils.GetRole(this.GetComponentRole(), StyleUtils.Role.UltraCheckEditor); }
+            get { return StyleUtils.GetRole(this.GetComponentRole(), StyleUtils.Role.UltraCheckEditor); }
         }
         #endregion //UIRole
 

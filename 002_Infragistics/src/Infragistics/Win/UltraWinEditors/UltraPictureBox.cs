@@ -12,7 +12,7 @@ namespace Infragistics.Win.UltraWinEditors
 	using Infragistics.Win;
 	using Infragistics.Shared;
 	using Infragistics.Shared.Serialization;
-	using Infragistics.Win.Utilities;
+	using static Infragistics.Win.Utilities;
     using Infragistics.Win.AppStyling;
 
     using Infragistics.Win.UIAutomation;
@@ -1332,7 +1332,7 @@ namespace Infragistics.Win.UltraWinEditors
 		///	}
 		/// </code>
 		/// </remarks>
-		protected override void OnPropertyChanged(PropertyChangedEventArgs e)
+		protected override void OnPropertyChanged(Infragistics.Win.PropertyChangedEventArgs e)
 		{
 			if (e.ChangeInfo.PropId is UltraPictureBoxPropertyIds)
 			{
@@ -1734,7 +1734,7 @@ namespace Infragistics.Win.UltraWinEditors
 					//
 					if ( ( roInfo.UseStyleBefore || roInfo.UseStyleAfter ) 
 						&& role != null && 
-						Infragistics.Win.StyleUtils.IsHottracking( this.Control ) )
+						StyleUtils.IsHottracking( this.Control ) )
 						role.ResolveAppearance(ref appearance, ref requestedProps, RoleState.HotTracked);
 
 					// if ColorSchemeRole before ControlInfo, apply it now

@@ -113,7 +113,7 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc{
                 Infragistics.Win.AppStyling.ComponentRole componentRole = this.GetComponentRole();
                 // Any type other than Ok resolves to the Cancel role, so a new button type would
                 // need its own branch here.
-                StyleUtils.Role role = this.dropDownHostButtonType == CalcDropDownHostButtonType.Ok ? StyleUtils.Role.CalcDropDownHostOkButton : StyleUtils.Role.CalcDropDownHostCancelButton;
+                StyleUtils.Role role = this.dropDownHostButtonType == CalcDropDownHostButtonType.Ok ? StyleUtils.Role.UltraCalculatorDropDownHostOkButton : StyleUtils.Role.UltraCalculatorDropDownHostCancelButton;
 
                 return StyleUtils.GetRole(componentRole, role);
             }
@@ -176,7 +176,7 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc{
         {
             get
             {
-                StyleUtils.Role borderStyleRole = StyleUtils.Role.CalcDropDownHostBorder;
+                StyleUtils.Role borderStyleRole = StyleUtils.Role.UltraCalculatorDropDownHost;
 
                 UIElementBorderStyle defaultBorderStyle;
 
@@ -398,7 +398,7 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc{
                 {
                     // Each removal must match the handler added in InitializeComponent, or the
                     // calculator keeps a reference back to this host.
-                    this.ultraCalculator.BeforeCalculateImmediate -= new Infragistics.Win.UltraWinCalcManager.BeforeCalculateImmediateEventHandler(Calculator_BeforeCalculateImmediate);
+                    this.ultraCalculator.BeforeCalculateImmediate -= new BeforeCalculateImmediateEventHandler(Calculator_BeforeCalculateImmediate);
                     this.ultraCalculator.BeforeCalculatePending -= new BeforeCalculatePendingEventHandler(Calculator_BeforeCalculatePending);
                     this.ultraCalculator.DefaultCalculationFail -= new BeforeDefaultCalculationFailEventHandler(Calculator_DefaultCalculationFail);
                     this.ultraCalculator.AfterCalculateImmediate -= new EventHandler(Calculator_AfterCalculateImmediate);
@@ -479,7 +479,7 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc{
             //
             this.ultraCalculator = new UltraCalculator( ultraCalculatorDropDown ); 
             
-            this.ultraCalculator.BeforeCalculateImmediate += new Infragistics.Win.UltraWinCalcManager.BeforeCalculateImmediateEventHandler(this.Calculator_BeforeCalculateImmediate);
+            this.ultraCalculator.BeforeCalculateImmediate += new BeforeCalculateImmediateEventHandler(this.Calculator_BeforeCalculateImmediate);
             this.ultraCalculator.BeforeCalculatePending += new BeforeCalculatePendingEventHandler(this.Calculator_BeforeCalculatePending);
             this.ultraCalculator.DefaultCalculationFail += new BeforeDefaultCalculationFailEventHandler(this.Calculator_DefaultCalculationFail);
             this.ultraCalculator.AfterCalculateImmediate += new EventHandler(this.Calculator_AfterCalculateImmediate);

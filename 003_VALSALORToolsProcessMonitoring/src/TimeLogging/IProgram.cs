@@ -1,0 +1,7 @@
+namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
+{
+	public interface IProgram
+	{
+		void Run(string[] args);
+	}
+}
