@@ -1,40 +1,29 @@
 using System;
-using System.Diagnostics;
 using VALSALOR.Tools.ProcessMonitoring.Simulator;
 using Xunit;
 
 namespace ProcessMonitoring.Tests
 {
-    [CollectionDefinition("Memory", DisableParallelization = true)]
-    public class MemoryCollection
-    {
-    }
-
-    [Collection("Memory")]
     public class SimulatorTests
     {
-        private static double WorkingSetMb()
+        private static double ManagedMemoryMb()
         {
-            GC.Collect();
-            using (Process self = Process.GetCurrentProcess())
-            {
-                return self.WorkingSet64 / 1048576.0;
-            }
+            return GC.GetTotalMemory(true) / 1048576.0;
         }
 
         [Fact]
         public void SetMemoryUsageHoldsAboutTheGivenMegabytesAndGivesThemBackAtZero()
         {
             var workerManager = new WorkerManager();
-            double before = WorkingSetMb();
+            double before = ManagedMemoryMb();
 
             workerManager.SetMemoryUsage(200);
-            double holding = WorkingSetMb();
+            double holding = ManagedMemoryMb();
             workerManager.SetMemoryUsage(0);
-            double after = WorkingSetMb();
+            double after = ManagedMemoryMb();
 
-            Assert.InRange(holding - before, 150, 280);
-            Assert.InRange(after - before, -100, 50);
+            Assert.InRange(holding - before, 190, 210);
+            Assert.InRange(after - before, -10, 10);
         }
     }
 }
