@@ -53,7 +53,7 @@ namespace ProcessMonitoring.Tests
         [InlineData(true)]
         public void KillsTheProcessWhenTheRuntimeLimitIsReachedOrOnlyReportsItWhenSimulating(bool simulate)
         {
-            using (Process child = StartShell("sleep 60"))
+            using (Process child = StartShell("exec sleep 60"))
             {
                 try
                 {
@@ -63,11 +63,14 @@ namespace ProcessMonitoring.Tests
                     var monitor = new ProcessMonitor();
                     KillingProcessEventArgs killing = null;
                     monitor.KillingProcess += (s, e) => killing = e;
+                    DateTime started = DateTime.MaxValue;
+                    monitor.ProcessMonitoringStarted += (s, e) => started = DateTime.Now;
 
                     ProcessMonitoringResults result = monitor.Run(CancelledAfterAMinute(monitor, settings));
 
                     Assert.Equal(ProcessEndType.KilledByMonitor, result.EndType);
                     Assert.StartsWith("runtime limit of 1 seconds", result.TerminateReason);
+                    Assert.InRange(result.EndTime - started, TimeSpan.Zero, TimeSpan.FromSeconds(1.8));
                     Assert.Equal(simulate, killing.SimulateKilling);
                     Assert.Equal(!simulate, child.WaitForExit(simulate ? 1000 : 10000));
                 }
@@ -91,12 +94,40 @@ namespace ProcessMonitoring.Tests
         }
 
         [Fact]
+        public void KillsTheProcessWhenAMemoryRuleOfTheFactoryHoldsAndGivesTheLimitInMb()
+        {
+            using (Process child = StartShell("exec sleep 60"))
+            {
+                try
+                {
+                    MonitoringSettings settings = SettingsFor(child);
+                    settings.TerminationTriggerRules.MemoryUsage.UsePrivateWorkingSet = true;
+                    settings.TerminationTriggerRules.MemoryUsage.HighMb = new UnitsWithTimespan { units = 0, timespan = TimeSpan.FromSeconds(1), averagingTimespan = TimeSpan.FromSeconds(1) };
+                    var monitor = new ProcessMonitor();
+
+                    ProcessMonitoringResults result = monitor.Run(CancelledAfterAMinute(monitor, settings));
+
+                    Assert.Equal(ProcessEndType.KilledByMonitor, result.EndType);
+                    Assert.StartsWith("process memory usage was higher then 0MB for more then 1", result.TerminateReason);
+                    Assert.Contains(" - Memory Usage      : privateWorkingSet higherThen 0MB  max. 1 Seconds", monitor.MonitorConditionsInfo);
+                }
+                finally
+                {
+                    if (!child.HasExited)
+                    {
+                        child.Kill();
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void KillsTheProcessWhenAFileRuleOfTheFactoryFindsItsText()
         {
             string folder = Path.Combine(Path.GetTempPath(), "monitored files " + Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             File.WriteAllText(Path.Combine(folder, "old.log"), "FATAL before the start\n");
-            using (Process child = StartShell("sleep 60"))
+            using (Process child = StartShell("exec sleep 60"))
             {
                 try
                 {

@@ -10,7 +10,7 @@ namespace ProcessMonitoring.Tests
     [Collection("ServiceLocator")]
     public class ProcessTimeLoggerSettingsTests
     {
-        private class RecordingDialogs : IUiDialogs
+        internal class RecordingDialogs : IUiDialogs
         {
             public readonly List<string> Messages = new List<string>();
 

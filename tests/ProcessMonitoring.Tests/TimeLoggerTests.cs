@@ -41,15 +41,16 @@ namespace ProcessMonitoring.Tests
         }
 
         /// <summary>As UI.GUI.Program.Run builds the window, but shown without a message loop of its own.</summary>
-        private static void WithMainForm(string[] args, Action<MainForm> test)
+        private static void WithMainForm(string[] args, Action<MainForm, IProcessTimeLogger> test)
         {
             OnWindowThread(() =>
             {
                 IUnityContainer container = ComponentMapper.Map();
                 var form = new MainForm();
-                var logic = new UserInterfaceLogic(form, CommandlineArguments.Parse(args), container.Resolve<IProcessTimeLogger>());
+                var logger = container.Resolve<IProcessTimeLogger>();
+                var logic = new UserInterfaceLogic(form, CommandlineArguments.Parse(args), logger);
                 form.Show();
-                try { test(form); }
+                try { test(form, logger); }
                 finally { form.Close(); logic.Dispose(); }
             });
         }
@@ -93,7 +94,7 @@ namespace ProcessMonitoring.Tests
         public void MeasuresAProcessFromItsStartTriggerUntilItEnds()
         {
             WithChild("4", process => WithMainForm(
-                new[] { "-p", process, "--startTrigger", "CPU:0;Seconds:0", "--stopTrigger", "CPU:0;Seconds:60" }, form =>
+                new[] { "-p", process, "--startTrigger", "CPU:0;Seconds:0", "--stopTrigger", "CPU:0;Seconds:60" }, (form, logger) =>
                 {
                     Click(form, "StartButton");
                     Assert.False(Find<Button>(form, "StartButton").Enabled);
@@ -107,13 +108,36 @@ namespace ProcessMonitoring.Tests
                 }));
         }
 
+        /// <summary>The first measure is stopped by hand while the stop trigger holds, the second by the trigger.</summary>
+        [Fact]
+        public void AStopTriggerEndsTheMeasureAtTheStartOfItsHoldTime()
+        {
+            WithChild("60", process => WithMainForm(
+                new[] { "-p", process, "--startTrigger", "CPU:0;Seconds:0", "--stopTrigger", "CPU:5;Seconds:2" }, (form, logger) =>
+                {
+                    Click(form, "StartButton");
+                    WaitFor(() => Find<Label>(form, "StatusLabel").Text == "StopConditionMet", "the stop trigger to hold");
+                    Click(form, "StopButton");
+                    DateTime holdTimeOver = DateTime.Now.AddSeconds(2.5);
+                    WaitFor(() => DateTime.Now > holdTimeOver, "the hold time to pass");
+
+                    Click(form, "StartButton");
+                    WaitFor(() => Find<Label>(form, "StatusLabel").Text == "Stopped", "the status Stopped");
+
+                    Assert.EndsWith("Started the measuring process\nStopped the measuring process", Log(form));
+                    var times = (ProcessTimeLogger)logger;
+                    Assert.True(times.MeasureDuration >= TimeSpan.Zero, "duration " + times.MeasureDuration);
+                    Assert.Equal(times.StartTime + times.MeasureDuration, times.EndTime);
+                }));
+        }
+
         [Fact]
         public void SavesTheMeasureValuesOfAManualMeasureToTheLogFile()
         {
             InTempFolder(folder => WithChild("60", process =>
             {
                 string logFile = Path.Combine(folder, "measures.log");
-                WithMainForm(new[] { "-p", process, "-l", logFile, "-i", "the info", "--group1", "first", "--group2", "second" }, form =>
+                WithMainForm(new[] { "-p", process, "-l", logFile, "-i", "the info", "--group1", "first", "--group2", "second" }, (form, logger) =>
                 {
                     Find<CheckBox>(form, "ManualStartStopModeCheckBox").Checked = true;
                     Click(form, "StartButton");
@@ -139,18 +163,34 @@ namespace ProcessMonitoring.Tests
                 new ProcessTimeLoggerSettings
                 {
                     PrimaryProcess = "from file", AdditionalProcesses = new List<string> { "a", "b" },
-                    Group1 = "file group", Infotext = "file info", StartTriggerCpuPercent = 42, StopTriggerSeconds = 7
+                    Group1 = "file group", Infotext = "file info", StartTriggerCpuPercent = 42, StopTriggerSeconds = 7, ManualStartStopMode = true
                 }.Save(settingsFile);
 
-                WithMainForm(new[] { "-s", settingsFile, "--group1", "argument group" }, form =>
+                var container = new UnityContainer();
+                container.RegisterInstance<IUiDialogs>(new ProcessTimeLoggerSettingsTests.RecordingDialogs());
+                ServiceLocator.SetDiContainer(container);
+                try
                 {
-                    Assert.Equal("argument group", Find<TextBox>(form, "Group1TextBox").Text);
-                    Assert.Equal("file info", Find<TextBox>(form, "InfotextTextBox").Text);
-                    Assert.Equal(42m, Find<NumericUpDown>(form, "StartTriggerCpuPercentUpDown").Value);
-                    Assert.EndsWith("my.ptl", form.Text);
-                    Find<TextBox>(form, "Group2TextBox").Text = "typed group";
-                    Click(form, "SaveSettingsButton");
-                });
+                    WithMainForm(new[] { "-s", settingsFile, "--group1", "argument group" }, (form, logger) =>
+                    {
+                        Assert.Equal("argument group", Find<TextBox>(form, "Group1TextBox").Text);
+                        Assert.Equal("file info", Find<TextBox>(form, "InfotextTextBox").Text);
+                        Assert.Equal(42m, Find<NumericUpDown>(form, "StartTriggerCpuPercentUpDown").Value);
+                        Assert.True(logger.ManualStartStopMode);
+                        Assert.EndsWith("my.ptl", form.Text);
+
+                        // a load whose file dialog is cancelled changes nothing
+                        Click(form, "LoadSettingsButton");
+                        Assert.Equal("argument group", Find<TextBox>(form, "Group1TextBox").Text);
+
+                        Find<TextBox>(form, "Group2TextBox").Text = "typed group";
+                        Click(form, "SaveSettingsButton");
+                    });
+                }
+                finally
+                {
+                    ServiceLocator.SetDiContainer(null);
+                }
 
                 ProcessTimeLoggerSettings saved = ProcessTimeLoggerSettings.Load(settingsFile);
                 Assert.Equal(new object[] { "from file", "argument group", "typed group", "file info", 42m, 7m },

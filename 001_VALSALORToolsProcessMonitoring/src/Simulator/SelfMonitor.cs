@@ -27,6 +27,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.Simulator
                 processThreads.Add(new ProcessThreadWithLastProcessorTime(null));
 
             processStateProvider.Initialize(System.Diagnostics.Process.GetCurrentProcess(), 4);
+            processStateProvider.Run();
 
             timer = new Timer(refreshTimespan.TotalMilliseconds);
             timer.Start();
@@ -43,13 +44,13 @@ namespace VALSALOR.Tools.ProcessMonitoring.Simulator
             for (int i = 0; i <= 3; i++)
                 processThreads.Add(null);
 
-            // Keys outside 0 to 3 are ignored and absent keys leave their slot null, which reads
-            // as -1.
+            // Keys are the worker numbers 1 to 4 (slot 0 to 3); others are ignored and absent keys
+            // leave their slot null, which reads as -1.
             foreach (KeyValuePair<int, ProcessThread> keyValuePair in processThreadDictionary)
             {
                 // Limit to 4 threads only
-                if (keyValuePair.Key >= 0 && keyValuePair.Key <= 3)
-                    processThreads[keyValuePair.Key] = new ProcessThreadWithLastProcessorTime(keyValuePair.Value);
+                if (keyValuePair.Key >= 1 && keyValuePair.Key <= 4)
+                    processThreads[keyValuePair.Key - 1] = new ProcessThreadWithLastProcessorTime(keyValuePair.Value);
             }
         }
 

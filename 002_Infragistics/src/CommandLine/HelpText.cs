@@ -40,7 +40,6 @@ namespace CommandLine.Text {
 		/// Adds the options of <paramref name="options"/>, in field order.
 		/// </summary>
 		public void AddOptions (object options) {
-			Assumes.NotNull (options, "options");
 			foreach (OptionInfo option in OptionInfo.GetOptions (options)) {
 				_options.Add (option.Attribute);
 			}

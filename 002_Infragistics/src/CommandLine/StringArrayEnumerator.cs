@@ -7,7 +7,6 @@ namespace CommandLine {
 		private int _index = -1;
 
 		public StringArrayEnumerator (string[] value) {
-			Assumes.NotNull (value, "value");
 			_data = value;
 		}
 

@@ -5,7 +5,6 @@ namespace CommandLine {
 	/// </summary>
 	internal sealed class TargetWrapper {
 		public TargetWrapper (object target) {
-			Assumes.NotNull (target, "target");
 		}
 
 		public bool IsValueListDefined {

@@ -96,19 +96,16 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
             return false;
         }
 
-        /// <summary>
-        /// The messages print the MB limit followed by "%".
-        /// </summary>
         protected override string GetAbortReason()
         {
             switch (measureMode_lp)
             {
                 case MeasureMode.lowerThen:
-                    return string.Format("process memory usage was lower then {0}% for more then {1} seconds", this.usageMb_lp, GetAbortConditionTrueTimespan().TotalSeconds);
+                    return string.Format("process memory usage was lower then {0}MB for more then {1} seconds", this.usageMb_lp, GetAbortConditionTrueTimespan().TotalSeconds);
                 case MeasureMode.higherThen:
-                    return string.Format("process memory usage was higher then {0}% for more then {1} seconds", this.usageMb_lp, GetAbortConditionTrueTimespan().TotalSeconds);
+                    return string.Format("process memory usage was higher then {0}MB for more then {1} seconds", this.usageMb_lp, GetAbortConditionTrueTimespan().TotalSeconds);
                 case MeasureMode.percentWindow:
-                    return string.Format("process memory usage was within a static percentage window of +/- {0}% for more then {1} seconds", this.usageMb_lp, GetAbortConditionTrueTimespan().TotalSeconds);
+                    return string.Format("process memory usage was within a static percentage window of +/- {0}MB for more then {1} seconds", this.usageMb_lp, GetAbortConditionTrueTimespan().TotalSeconds);
                 default:
                     return "unknown memoryUsage compare mode";
             }

@@ -30,9 +30,9 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
          // 시간이 지나면 abort하므로, 그것을 위해 존재함. abort 해야하는 순간에 1을 주면, abort를 함.
          DateTime now = DateTime.Now;
          TimeSpan runtime = now.Subtract(monitorStartTimestamp);
-         // The condition becomes true one second after creation, so the base class's maximum
-         // timespan measured from then acts as the runtime limit.
-         return runtime.TotalSeconds > 1;
+         // The condition holds from creation on, so the base class's maximum timespan acts as
+         // the runtime limit.
+         return runtime.TotalSeconds >= 0;
       }
       
       protected override string GetAbortReason()

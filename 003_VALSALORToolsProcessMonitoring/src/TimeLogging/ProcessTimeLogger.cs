@@ -215,10 +215,13 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
             this.AdditionalProcesses.ProcessFound += (s, e) => this.OnProcessFound(e);
             this.timer.Elapsed += this.AdditionalProcesses.TimerElapsed;
 
-            // Cleared before the first tick so a new run never shows the previous run's times.
+            // Cleared before the first tick so a new run never shows the previous run's times, nor
+            // counts a hold time from a trigger match of the previous run.
             this.StartTimeProperty = null;
             this.MeasureDurationProperty = null;
             this.EndTimeProperty = null;
+            this.startTriggerConditionsMatchesSince = null;
+            this.stopTriggerConditionsMatchesSince = null;
 
             this.Status = LoggerStatus.WaitForStart;
         }
@@ -613,19 +616,19 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
                     {
                         // stop trigger happend; -> end meausure
                         log.Info("Stop Trigger catched, ending measure process");
-                        this.Stop();
-                        // Stop has already set EndTime, so the running update below leaves this
-                        // duration alone.
                         if (this.StartTimeProperty != null)
                         {
                             var secondsToSubstract = TimeSpan.FromSeconds(this.stopTriggerConditions.SecondsTheConditionsHaveToBeTrue);
                             // The hold time is taken off because the process was already idle
                             // during it. Example: start 10:00:00, stop hold 30 s, trigger at
-                            // 10:05:30 gives a duration of 0:05:00.
+                            // 10:05:30 gives a duration of 0:05:00 and an end of 10:05:00.
                             this.MeasureDurationProperty =
                                 (DateTime.Now.Subtract(this.StartTimeProperty.Value)).Subtract(secondsToSubstract);
                         }
 
+                        // Stop sets EndTime from this duration, so the running update below
+                        // leaves it alone.
+                        this.Stop();
                         this.stopTriggerConditionsMatchesSince = null;
                     }
                     else

@@ -28,6 +28,9 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI {
             this.view = view;
             this.processTimeLogger = processTimeLogger;
 
+            // Subscribed before the settings are loaded, as they may switch the mode on.
+            this.view.ManualStartStopValueChanged += delegate { this.processTimeLogger.ManualStartStopMode = view.ManualStartStopMode; }; 
+
             if (clArgs.SettingsFile != null) LoadSettings(clArgs.SettingsFile);
             if (clArgs.PrimaryProcess != null) this.view.PrimaryProcess = clArgs.PrimaryProcess;
             if (clArgs.AdditionalProcesses != null) this.view.AdditionalProcesses = clArgs.AdditionalProcesses;
@@ -81,8 +84,6 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI {
             // raises its own Stopped event.
             this.processTimeLogger.Stopped += new EventHandler(processTimeLogger_Stopped);
 
-            this.view.ManualStartStopValueChanged += delegate { this.processTimeLogger.ManualStartStopMode = view.ManualStartStopMode; }; 
-
             this.view.ResetRequest += delegate {
                 this.processTimeLogger.Reset();
             };
@@ -134,11 +135,12 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI {
 
         private void LoadSettings(string settingsFile = null)
         {
-            ptlSettings = (settingsFile == null) ? ProcessTimeLoggerSettings.Load() 
-                                                 : ProcessTimeLoggerSettings.Load(settingsFile);
-            // Load never returns null, so after a failed or cancelled load the view is still
-            // overwritten with empty settings.
-            if (ptlSettings == null) return;
+            ProcessTimeLoggerSettings loadedSettings = (settingsFile == null) ? ProcessTimeLoggerSettings.Load() 
+                                                                              : ProcessTimeLoggerSettings.Load(settingsFile);
+            // A failed or cancelled load gives settings without a file path: the view and the
+            // file to save to stay as they are.
+            if (loadedSettings.PtlFilePath == null) return;
+            ptlSettings = loadedSettings;
             ptlSettings.SetTo(view);
             this.view.SetTitle(Path.GetFileName(ptlSettings.PtlFilePath));
             this.view.AddLogLine("Loaded settings from: " + ptlSettings.PtlFilePath);
