@@ -27,12 +27,6 @@ namespace Infragistics.Shared
             this.componentType = componentType;
         }
 
-        /// <summary>Always false: no key is known to this stand-in.</summary>
-        public bool IsLicensed
-        {
-            get { return false; }
-        }
-
         public override string LicenseKey
         {
             get { return string.Empty; }
@@ -77,10 +71,7 @@ namespace Infragistics.Shared
     {
         protected UltraLicenseBaseAttribute(string componentName)
         {
-            ComponentName = componentName;
         }
-
-        public string ComponentName { get; private set; }
 
         public abstract UltraProductInfoBase[] GetLicensedWithProducts();
     }

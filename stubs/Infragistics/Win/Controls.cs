@@ -74,11 +74,6 @@ namespace Infragistics.Win
             }
         }
 
-        protected ComponentRole GetComponentRole()
-        {
-            return ComponentRole;
-        }
-
         protected virtual ComponentRole CreateComponentRole()
         {
             return null;

@@ -255,32 +255,16 @@ namespace Infragistics.Win
     /// <summary>The owner that hands an embedded editor its value and settings.</summary>
     public abstract class EmbeddableEditorOwnerBase
     {
-        public event KeyEventHandler KeyDown;
-        public event KeyPressEventHandler KeyPress;
-        public event KeyEventHandler KeyUp;
-
         public void RaiseKeyDown(KeyEventArgs e)
         {
-            if (KeyDown != null)
-            {
-                KeyDown(this, e);
-            }
         }
 
         public void RaiseKeyPress(KeyPressEventArgs e)
         {
-            if (KeyPress != null)
-            {
-                KeyPress(this, e);
-            }
         }
 
         public void RaiseKeyUp(KeyEventArgs e)
         {
-            if (KeyUp != null)
-            {
-                KeyUp(this, e);
-            }
         }
 
         public Graphics GetCachedGraphics(object ownerContext)
@@ -799,11 +783,6 @@ namespace Infragistics.Win
         {
         }
 
-        public CheckEditor(EmbeddableEditorOwnerBase defaultOwner)
-            : base(defaultOwner)
-        {
-        }
-
         public ContentAlignment CheckAlign { get; set; }
 
         public CheckState CheckState { get; set; }
@@ -846,10 +825,6 @@ namespace Infragistics.Win
     /// <summary>An image editor.</summary>
     public class EmbeddableImageRenderer : EmbeddableEditorBase
     {
-        public EmbeddableImageRenderer()
-        {
-        }
-
         public EmbeddableImageRenderer(EmbeddableEditorOwnerBase defaultOwner)
             : base(defaultOwner)
         {
@@ -912,13 +887,10 @@ namespace Infragistics.Win
         public EmbeddableMouseEventArgs(EmbeddableUIElementBase element, bool isButton, MouseEventArgs mouseArgs)
         {
             Element = element;
-            IsButton = isButton;
             MouseArgs = mouseArgs;
         }
 
         public EmbeddableUIElementBase Element { get; private set; }
-
-        public bool IsButton { get; private set; }
 
         public MouseEventArgs MouseArgs { get; private set; }
     }
@@ -950,13 +922,7 @@ namespace Infragistics.Win
     {
         public EmbeddableClickEventArgs(EmbeddableUIElementBase element, bool isButton)
         {
-            Element = element;
-            IsButton = isButton;
         }
-
-        public EmbeddableUIElementBase Element { get; private set; }
-
-        public bool IsButton { get; private set; }
     }
 
     public delegate void EmbeddableMouseEventHandler(object sender, EmbeddableMouseEventArgs e);
@@ -975,13 +941,7 @@ namespace Infragistics.Win
     {
         public ValidationErrorEventArgs(object lastValidValue, string invalidText)
         {
-            LastValidValue = lastValidValue;
-            InvalidText = invalidText;
         }
-
-        public object LastValidValue { get; private set; }
-
-        public string InvalidText { get; private set; }
 
         public bool Beep { get; set; }
 

@@ -108,8 +108,7 @@ namespace Infragistics.Win
     public enum AutoSuggestFilterMode
     {
         Default,
-        StartsWith,
-        Contains
+        StartsWith
     }
 
     public enum ValueListSortStyle
@@ -135,8 +134,7 @@ namespace Infragistics.Win
 
     public enum DropDownResizeHandleStyle
     {
-        Default,
-        None
+        Default
     }
 
     public enum ConversionDirection
@@ -155,16 +153,13 @@ namespace Infragistics.Win
 
     public enum ScaleImage
     {
-        OnlyWhenNeeded,
-        Always,
-        Never
+        OnlyWhenNeeded
     }
 
     public enum CheckStyle
     {
         None,
-        CheckBox,
-        TriStateCheckBox
+        CheckBox
     }
 
     public enum EditorWithComboValueSource
@@ -200,7 +195,6 @@ namespace Infragistics.Win
     {
         Default,
         Top,
-        Middle,
-        Bottom
+        Middle
     }
 }

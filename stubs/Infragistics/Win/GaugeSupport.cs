@@ -10,12 +10,6 @@ namespace Infragistics.Win
 	[AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
 	public sealed class TagPrefixAttribute : Attribute
 	{
-		public TagPrefixAttribute(string namespaceName, string tagPrefix)
-		{
-			NamespaceName = namespaceName;
-			TagPrefix = tagPrefix;
-		}
-
 		public string NamespaceName { get; private set; }
 
 		public string TagPrefix { get; private set; }

@@ -22,11 +22,6 @@ namespace Infragistics.Win
             this.parentElement = parent;
         }
 
-        public UIElement Parent
-        {
-            get { return parentElement; }
-        }
-
         public bool Disposed
         {
             get { return disposed; }

@@ -17,21 +17,17 @@ namespace Infragistics.Win
 
     public enum UIElementInputType
     {
-        MouseClick,
-        MouseMove
+        MouseClick
     }
 
     public enum UIElementButtonState
     {
-        Indeterminate,
-        Normal,
-        Pressed
+        Indeterminate
     }
 
     public enum CheckEditorPropertyIds
     {
-        Appearance,
-        CheckState
+        Appearance
     }
 
     public enum UltraControlPropIds
@@ -143,8 +139,6 @@ namespace Infragistics.Win.UIAutomation
 {
     public enum AutomationPatternIds
     {
-        Invoke,
-        Toggle,
         Value
     }
 

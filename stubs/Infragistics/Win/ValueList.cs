@@ -19,10 +19,6 @@ namespace Infragistics.Win
     {
         private CheckState checkState;
 
-        public ValueListItem()
-        {
-        }
-
         public ValueListItem(object dataValue, string displayText)
         {
             DataValue = dataValue;
@@ -76,20 +72,6 @@ namespace Infragistics.Win
         public ValueListItem this[int index]
         {
             get { return (ValueListItem)List[index]; }
-        }
-
-        public ValueListItem Add(object dataValue, string displayText)
-        {
-            ValueListItem item = new ValueListItem(dataValue, displayText);
-            Add(item);
-            return item;
-        }
-
-        public void Add(ValueListItem item)
-        {
-            item.ValueList = valueList;
-            InternalAdd(item);
-            valueList.OnItemsChanged();
         }
 
         public void Clear()
@@ -192,11 +174,6 @@ namespace Infragistics.Win
         public int Count
         {
             get { return Items.Count; }
-        }
-
-        public ValueListItem this[int index]
-        {
-            get { return Items[index]; }
         }
 
         public IEnumerator GetEnumerator()
@@ -675,10 +652,7 @@ namespace Infragistics.Win
     {
         public InitializeDataItemEventArgs(ValueListItem item)
         {
-            Item = item;
         }
-
-        public ValueListItem Item { get; private set; }
     }
 
     public delegate void InitializeDataItemHandler(object sender, InitializeDataItemEventArgs e);

@@ -112,12 +112,6 @@ namespace Infragistics.UltraGauge.Resources
 			get { return _Items.Count; }
 		}
 
-		public GaugeCollectionObject this[int index]
-		{
-			get { return GetItem(index); }
-			set { SetItem(index, value); }
-		}
-
 		protected virtual int AddItem(GaugeCollectionObject obj)
 		{
 			if (obj != null && this.GaugeComponent != null)

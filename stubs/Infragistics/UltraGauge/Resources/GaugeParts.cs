@@ -91,7 +91,7 @@ namespace Infragistics.UltraGauge.Resources
 		{
 		}
 
-		public new RadialGaugeScale this[int index]
+		public RadialGaugeScale this[int index]
 		{
 			get { return GetItem(index) as RadialGaugeScale; }
 		}
@@ -120,7 +120,7 @@ namespace Infragistics.UltraGauge.Resources
 		{
 		}
 
-		public new RadialGaugeMarker this[int index]
+		public RadialGaugeMarker this[int index]
 		{
 			get { return GetItem(index) as RadialGaugeMarker; }
 		}
@@ -258,13 +258,11 @@ namespace Infragistics.UltraGauge.Resources
 
 	public enum LinearOrientation
 	{
-		Horizontal,
-		Vertical
+		Horizontal
 	}
 
 	public enum LinearTickmarkZPosition
 	{
-		BelowMarkers,
-		AboveMarkers
+		BelowMarkers
 	}
 }

@@ -10,9 +10,7 @@ namespace Infragistics.Win.AppStyling
 {
     public enum ResolutionOrder
     {
-        Default,
-        ControlOnly,
-        StyleOnly
+        Default
     }
 
     /// <summary>The style role of a component: finds its UI roles and caches resolved values.</summary>
@@ -141,7 +139,6 @@ namespace Infragistics.Win.AppStyling
     [Flags]
     public enum SupportedComponentProperties
     {
-        None = 0,
         ButtonStyle = 0x1,
         CheckBoxGlyphInfo = 0x2,
         RadioButtonGlyphInfo = 0x4,
@@ -154,7 +151,6 @@ namespace Infragistics.Win.AppStyling
     [Flags]
     public enum SupportedRoleProperties
     {
-        None = 0,
         BorderStyle = 0x1,
         ButtonStyle = 0x2
     }

@@ -41,19 +41,12 @@ namespace Infragistics.Win.UltraColorPalette
     public enum ColorPaletteViewStyle
     {
         Default,
-        Combined,
-        Grid,
-        LinearGrid,
-        LinearVertical
+        Combined
     }
 
     public enum ColorGrabberZoomAreaLocation
     {
-        Default,
-        LeftDown,
-        LeftUp,
-        RightDown,
-        RightUp
+        Default
     }
 
     public enum ColorComponents
@@ -85,9 +78,7 @@ namespace Infragistics.Win.UltraColorPalette
 
     public enum EventGroups
     {
-        AllEvents,
-        BeforeEvents,
-        AfterEvents
+        AllEvents
     }
 
     public enum CustomColorsChangeType

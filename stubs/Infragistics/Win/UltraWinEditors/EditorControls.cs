@@ -14,7 +14,6 @@ namespace Infragistics.Win.UltraWinEditors
     public abstract class EditorButtonControlBase : UltraControlBase
     {
         private static readonly object EVENT_VALUECHANGED = new object();
-        private static readonly object EVENT_AFTERENTEREDITMODE = new object();
 
         protected ControlUIElementBase mainElement;
         protected string textValue;
@@ -28,12 +27,6 @@ namespace Infragistics.Win.UltraWinEditors
         {
             add { Events.AddHandler(EVENT_VALUECHANGED, value); }
             remove { Events.RemoveHandler(EVENT_VALUECHANGED, value); }
-        }
-
-        public event EventHandler AfterEnterEditMode
-        {
-            add { Events.AddHandler(EVENT_AFTERENTEREDITMODE, value); }
-            remove { Events.RemoveHandler(EVENT_AFTERENTEREDITMODE, value); }
         }
 
         public virtual EmbeddableEditorBase Editor
@@ -135,11 +128,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected internal void FireAfterEnterEditMode(EventArgs e)
         {
-            EventHandler handler = (EventHandler)Events[EVENT_AFTERENTEREDITMODE];
-            if (handler != null)
-            {
-                handler(this, e);
-            }
         }
 
         /// <summary>The text the control shows.</summary>
@@ -630,11 +618,6 @@ namespace Infragistics.Win.UltraWinEditors
         public override Control GetControl(object ownerContext)
         {
             return control;
-        }
-
-        public override object GetValue(object ownerContext)
-        {
-            return control.Value;
         }
     }
 

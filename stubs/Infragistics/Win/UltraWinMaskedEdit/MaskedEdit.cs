@@ -25,8 +25,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
     public enum MaskedEditTabNavigation
     {
-        NextControl,
-        NextSection
+        NextControl
     }
 
     public class MaskTypeConverter : StringConverter

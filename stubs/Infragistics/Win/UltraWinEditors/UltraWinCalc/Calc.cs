@@ -11,8 +11,7 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc
 {
     public enum CalculatorStyle
     {
-        Basic,
-        Scientific
+        Basic
     }
 
     public enum CalculatorDropDownStyle
@@ -120,20 +119,14 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc
         public CalculatorButton(string key, string text, bool visible, CalculatorButtonType type, Keys keyCode, Keys keyCodeAlternate)
         {
             Key = key;
-            Text = text;
             Visible = visible;
-            Type = type;
             KeyCode = keyCode;
             KeyCodeAlternate = keyCodeAlternate;
         }
 
         public string Key { get; private set; }
 
-        public string Text { get; set; }
-
         public bool Visible { get; set; }
-
-        public CalculatorButtonType Type { get; private set; }
 
         public Keys KeyCode { get; set; }
 
@@ -184,11 +177,7 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc
     public enum CalculatorButtonType
     {
         Numeric,
-        Action,
-        Operator,
-        ImmediateAction,
-        ImmediateThenPendingCalculations,
-        PendingCalculations
+        Action
     }
 
     /// <summary>The calculator's keys.</summary>
@@ -264,11 +253,8 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc
             Initialize(button);
         }
 
-        public CalculatorButton Button { get; private set; }
-
         public void Initialize(CalculatorButton button)
         {
-            Button = button;
         }
     }
 }
