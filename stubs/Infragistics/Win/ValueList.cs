@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Infragistics.Shared;
@@ -97,19 +98,8 @@ namespace Infragistics.Win
 
         internal void Sort(IComparer<ValueListItem> comparer)
         {
-            List<ValueListItem> items = new List<ValueListItem>();
-            foreach (ValueListItem item in List)
-            {
-                items.Add(item);
-            }
-            // A stable sort keeps items with equal keys in their data source order.
-            List<ValueListItem> sorted = new List<ValueListItem>(items);
-            sorted.Sort((x, y) =>
-            {
-                int result = comparer.Compare(x, y);
-                return result != 0 ? result : items.IndexOf(x).CompareTo(items.IndexOf(y));
-            });
-            Replace(sorted);
+            // OrderBy is a stable sort: items with equal keys keep their data source order.
+            Replace(List.Cast<ValueListItem>().OrderBy(item => item, comparer).ToList());
         }
     }
 
