@@ -1,8 +1,11 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Infragistics.Win;
+using Infragistics.Win.UltraWinEditors;
 using VALSALOR.Tools.ProcessMonitoring;
 using VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI.GUI;
 using Xunit;
@@ -72,7 +75,7 @@ namespace ProcessMonitoring.Tests
         }
 
         [Fact]
-        public void TheDropDownButtonRefreshesTheListAndACheckedItemReachesTheTextBox()
+        public void TheDropDownButtonRefreshesTheListAndClosesItKeepingTheCheckedItemInTheTextBox()
         {
             using (Form form = new Form())
             {
@@ -96,11 +99,17 @@ namespace ProcessMonitoring.Tests
                     childItem.CheckState = CheckState.Checked;
                     Assert.Equal(childItem.DisplayText, textBox.Text);
 
+                    // A press on the ▼ first closes the open list as any click outside it does (AppClicked), then the button's Click follows.
+                    object comboEditor = typeof(UltraComboEditor).GetProperty("EditorWithCombo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(combo);
+                    ToolStripDropDown list = (ToolStripDropDown)typeof(EditorWithTextAndDropDownBase).GetField("dropDown", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(comboEditor);
+                    Cursor.Position = dropDownButton.PointToScreen(new Point(dropDownButton.Width / 2, dropDownButton.Height / 2));
+                    list.Close(ToolStripDropDownCloseReason.AppClicked);
                     dropDownButton.PerformClick();
                     Application.DoEvents();
                     Assert.False(combo.DroppedDown);
                     Assert.Equal(1, closeUps);
                     Assert.Equal(childItem.DisplayText, combo.Text);
+                    Assert.Equal(childItem.DisplayText, textBox.Text);
                     child.Kill();
                 }
             }

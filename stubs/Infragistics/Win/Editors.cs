@@ -514,6 +514,7 @@ namespace Infragistics.Win
     public abstract class EditorWithTextAndDropDownBase : EditorWithText
     {
         private ToolStripDropDown dropDown;
+        private Button dropDownButton;
 
         public event CancelEventHandler BeforeDropDown;
         public event EventHandler AfterDropDown;
@@ -605,6 +606,9 @@ namespace Infragistics.Win
                 dropDown = new ToolStripDropDown();
                 dropDown.AutoClose = true;
                 dropDown.Padding = Padding.Empty;
+                // A press on the control's own button leaves the list to the button's Click, which closes it.
+                dropDown.Closing += (sender, e) => e.Cancel = e.CloseReason == ToolStripDropDownCloseReason.AppClicked
+                    && dropDownButton.RectangleToScreen(dropDownButton.ClientRectangle).Contains(Control.MousePosition);
                 dropDown.Closed += (sender, e) =>
                 {
                     if (AfterCloseUp != null)
@@ -628,7 +632,7 @@ namespace Infragistics.Win
         internal override void AddControls(Control host)
         {
             HostControl = host;
-            Button button = new Button();
+            Button button = dropDownButton = new Button();
             button.Text = "\u25BC";
             button.Font = new Font(FontFamily.GenericSansSerif, 6f);
             button.Width = SystemInformation.VerticalScrollBarWidth;
