@@ -85,7 +85,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.Simulator
          // Set on the worker thread itself, so ProcessThread reads null until this thread has
          // started, and also when no matching entry is found.
          ProcessThread_lp = GetCurrentProcessThread();
-         log.Trace("worker thread #{0} with ProcesID {1} started.", threadNumber, ProcessThread_lp.Id);
+         log.Trace("worker thread #{0} with ProcesID {1} started.", threadNumber, ProcessThread_lp?.Id);
          do
          {
             var millisecondsToWork = System.TimeSpan.FromMilliseconds((double)ThreadCpuUsage);
@@ -103,7 +103,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.Simulator
             } while (System.DateTime.Compare(System.DateTime.Now, workingUntil) < 0);
             System.Threading.Thread.Sleep(millisecondsToRest);
          } while (!StopThreadRequested);
-         log.Trace("worker thread #{0} with ProcesID {1} ended.", threadNumber, ProcessThread_lp.Id);
+         log.Trace("worker thread #{0} with ProcesID {1} ended.", threadNumber, ProcessThread_lp?.Id);
       }
 
       public ProcessThread ProcessThread
