@@ -351,11 +351,19 @@ namespace Infragistics.UltraGauge.Resources
 					highestStopColor = cs;
 			}
 
-			// Only the extreme stops are moved to 0 and 1; the stops in between keep their values.
-			// For example, 0.2, 0.5, 0.8 becomes 0, 0.5, 1. If several stops share the lowest or
-			// highest value, only the first one found is moved.
+			// Stops outside 0 to 1 are first rescaled linearly, so 20, 50, 80 becomes 0, 0.5, 1.
+			// Stops within 0 to 1 keep their values; only the lowest and highest move to 0 and 1.
 			if (lowestStopColor != null)
+			{
+				float low = lowestStopColor.Stop;
+				float range = highestStopColor.Stop - low;
+				if (range > 0 && (low < 0f || highestStopColor.Stop > 1f))
+				{
+					foreach (ColorStop cs in this)
+						cs.Stop = (cs.Stop - low) / range;
+				}
 				lowestStopColor.Stop = 0.0f;
+			}
 			if (highestStopColor != null)
 				highestStopColor.Stop = 1.0f;
 
