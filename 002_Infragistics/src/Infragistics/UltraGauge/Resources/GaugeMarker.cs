@@ -604,15 +604,15 @@ namespace Infragistics.UltraGauge.Resources
 				double E = Math.Exp(-this.StopWatch.Elapsed.Ticks / T);
 				double X = pv;
 				double Y = this.StaticGain * nv;
-				// This is exponential approach toward StaticGain × nv. A gain other than 1 means
-				// pv never equals nv, so the stop check below is not reached.
+				// This is exponential approach toward StaticGain × nv, so the stop check below
+				// compares against that final position rather than nv.
 				pv = E * (X - Y) + Y;
 
 				this.PreviousValue = axis.InverseNumericOf(pv);
 
 				// An exact floating-point equality ends the animation; if the values only get
 				// close, the timer keeps running.
-				if (pv == nv)
+				if (pv == Y)
 				{
 					this.Timer.Stop();
 					this.StopWatch.Stop();
