@@ -431,9 +431,8 @@ namespace Infragistics.UltraGauge.Resources
 		#region ShouldSerialize
 		internal override bool ShouldSerialize()
 		{
-			// EqualFontScaling is not checked here, so a scale whose only change is
-			// EqualFontScaling is reported as not needing to be saved.
-			if (base.ShouldSerialize() || this._Frequency != 1d || this._PreTerminal != 0d || this._Extent != 85d || this._PostInitial != 0d )
+			// Any setting that differs from its default marks the labels as needing to be saved.
+			if (base.ShouldSerialize() || this._Frequency != 1d || this._PreTerminal != 0d || this._Extent != 85d || this._PostInitial != 0d || this._EqualFontScaling != false )
 				return true;
 
 			return false;
