@@ -125,7 +125,9 @@ namespace Infragistics.UltraGauge.Resources
 					// edge.
 					System.Drawing.PointF center = new System.Drawing.PointF(bounds.Width / 2 - image.Width / 2f, bounds.Height / 2 - image.Height / 2f);
 					g.DrawImage(image, center);
+					g.Dispose();
 					textureBrush = new System.Drawing.TextureBrush(bmp);
+					bmp.Dispose();
 					break;
 
 				case Resources.ImageFit.Tile:
@@ -136,7 +138,7 @@ namespace Infragistics.UltraGauge.Resources
 
 			// Texture brushes tile from the origin of the surface, so the pattern is moved to
 			// start at the top-left of the bounds.
-			textureBrush.TranslateTransform(bounds.X, bounds.Y);
+			textureBrush.TranslateTransform(bounds.X, bounds.Y, System.Drawing.Drawing2D.MatrixOrder.Append);
 			return textureBrush;
 
 		}
