@@ -121,10 +121,10 @@ namespace Infragistics.UltraGauge.Resources
 			if (tFreq == 0)
 				tFreq = 1;
 
-			decimal i = tempStartValue + tPost;
+			decimal i = tempTickmarkInterval > 0 ? tempStartValue + tPost : tempStartValue - tPost;
 			// The end is inclusive: start 0, end 10, interval 1 gives 11 values, 0 through 10. A
 			// negative frequency points the step away from the end and the loop never stops.
-			while (i <= tempEndValue - tPre)
+			while (tempTickmarkInterval > 0 ? i <= tempEndValue - tPre : i >= tempEndValue + tPre)
 			{
 				list.Add((double)i);
 				i += (tempTickmarkInterval * tFreq);
