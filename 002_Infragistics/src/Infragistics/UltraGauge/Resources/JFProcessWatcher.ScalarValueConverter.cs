@@ -76,18 +76,13 @@ namespace Infragistics.UltraGauge.Resources
 			if (strValue != null)
 			{
 				double dblRes = double.NaN;
-				// A null format provider means the current culture is used here, while the number
-				// is later written back as text for double.Parse.
+				// A null format provider means the current culture is used here; the parsed number,
+				// not the text, is written back, so the generated code does not depend on a culture.
 				if (double.TryParse(strValue, NumberStyles.Any, null, out dblRes))
 				{
 					return new System.ComponentModel.Design.Serialization.InstanceDescriptor(
-						typeof(double).GetMethod ("Parse", 
-												  System.Reflection.BindingFlags.Static | 
-												  System.Reflection.BindingFlags.Public | 
-												  System.Reflection.BindingFlags.NonPublic,
-												  null,
-												  new Type[] { typeof(string) },
-												  null), new object[] { strValue });
+						typeof(Convert).GetMethod ("ToDouble", new Type[] { typeof(double) }),
+						new object[] { dblRes });
 				}
 				else
 				{
@@ -108,13 +103,8 @@ namespace Infragistics.UltraGauge.Resources
 			{
 			
 				return new System.ComponentModel.Design.Serialization.InstanceDescriptor(
-					typeof(double).GetMethod ("Parse", 
-											  System.Reflection.BindingFlags.Static | 
-											  System.Reflection.BindingFlags.Public | 
-											  System.Reflection.BindingFlags.NonPublic,
-											  null,
-											  new Type[] { typeof(string) },
-											  null), new object[] { ((double)value).ToString() });
+					typeof(Convert).GetMethod ("ToDouble", new Type[] { typeof(double) }),
+					new object[] { (double)value });
 			}
 			else if (value is DateTime)
 			{
