@@ -117,11 +117,13 @@ namespace Infragistics.UltraGauge.Resources
 
 			// Offsets are raw ticks: one second is 10,000,000 ticks. Fractions are cut by the long
 			// cast.
-			DateTime dtTempStartValue = this.StartValue + new TimeSpan((long)postInitial);
+			DateTime dtTempStartValue = this.TickmarkInterval.Ticks > 0 ? this.StartValue + new TimeSpan((long)postInitial) : this.StartValue - new TimeSpan((long)postInitial);
 			
 			// The end is inclusive: start 0:00, end 1:00, interval 15 minutes gives 5 values.
 			// Adding past DateTime.MaxValue throws ArgumentOutOfRangeException.
-			while (dtTempStartValue <= this.EndValue - new TimeSpan((long)preTerminal))
+			while (this.TickmarkInterval.Ticks > 0
+				? dtTempStartValue <= this.EndValue - new TimeSpan((long)preTerminal)
+				: dtTempStartValue >= this.EndValue + new TimeSpan((long)preTerminal))
 			{
 				list.Add(dtTempStartValue);
 				// A fractional frequency is applied in ticks and truncated, for example 1 hour
