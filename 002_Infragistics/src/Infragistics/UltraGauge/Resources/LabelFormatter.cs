@@ -147,7 +147,15 @@ namespace Infragistics.UltraGauge.Resources
 								// so floating point values are truncated to an int here.
 								//
 								if (value is float || value is double)
-									value = int.Parse(value.ToString().Split('.')[0]);
+								{
+									double dv = Convert.ToDouble(value);
+									if (dv > int.MinValue - 1.0 && dv < int.MaxValue + 1.0)
+										value = (int)dv;
+									else if (dv >= long.MinValue && dv < long.MaxValue)
+										value = (long)dv;
+									else
+										value = value.ToString();
+								}
 							}
 
 
