@@ -313,7 +313,7 @@ namespace Infragistics.UltraGauge.Resources
 				{
 					double segmentPercentage = this.SegmentSpan / 100;
 					double ratio = segmentPercentage / ((double)(box.Bounds.Height) / (double)(gaugeBounds.Height));
-					ranges = box.Segment(this.SegmentSpan, Direction.Upward);
+					ranges = box.Segment(ratio, Direction.Upward);
 					bkBox.Bounds = new Rectangle(box.Bounds.X, scaleBounds.Y, box.Bounds.Width, scaleBounds.Height);
 					scene.Add(bkBox);
 				}
