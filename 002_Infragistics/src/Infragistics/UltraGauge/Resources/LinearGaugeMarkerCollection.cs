@@ -203,8 +203,10 @@ namespace Infragistics.UltraGauge.Resources
             }
             set 
             {
-                // Replacing by index bypasses AddItem, so the new marker is not given this
-                // collection's scale.
+                // Replacing by index bypasses AddItem, so the new marker is given this
+                // collection's scale here.
+                if ( null != value )
+                    value.SetScale(this.Scale);
                 this.SetItem( index, value ); 
             }
         }
