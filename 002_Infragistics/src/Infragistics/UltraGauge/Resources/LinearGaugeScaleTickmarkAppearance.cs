@@ -263,6 +263,7 @@ namespace Infragistics.UltraGauge.Resources
 				// This is false only when every value equals its default. These literals must be
 				// changed together with the field initializers.
 				if ( 1.0 == this._Frequency &&
+					 ! this.ShouldSerializeStrokeElement( ) &&
 					 0.0 == this._PreTerminal &&
 					 90 == this._StartExtent &&
 					 100 == this._EndExtent &&
