@@ -62,7 +62,7 @@ namespace Infragistics.UltraGauge.Resources {
 		/// <returns>A double converted into a value withing the given range.</returns>
         public static double AsFraction( double value, double minValue, double maxValue ) {
             // Divides by the span; equal minValue and maxValue give infinity or NaN.
-            return minValue + ( value / ( maxValue - minValue ) );
+            return ( value - minValue ) / ( maxValue - minValue );
 		} // MathUtil.AsFraction
 
 		/// <summary>
