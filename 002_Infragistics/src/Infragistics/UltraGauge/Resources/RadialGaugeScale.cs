@@ -310,9 +310,9 @@ namespace Infragistics.UltraGauge.Resources
 				{
 					case RadialLabelOrientation.Horizontal:
 						// Horizontal labels get no limit in one dimension. The rotation set here
-						// is the raw mapped angle.
+						// is zero so the labels stay level.
 						maxBoundInPixels = double.MaxValue;
-						label.RotationAngle = angleInDegrees;
+						label.RotationAngle = 0;
 						break;
 					case RadialLabelOrientation.AlignWithTangent:
 						// For tangent alignment, the two bounds are swapped so that the span limit
