@@ -442,9 +442,13 @@ namespace Infragistics.UltraGauge.Resources
 			for( int i = allDigits.Length; i < this.Digits; i++ ) 
 				displayWithPunctuation = ' ' + displayWithPunctuation;
 			// When the text had more digit characters than cells, characters are removed from the
-			// end of the punctuated string, one for each excess digit.
-			for(int i = this.Digits; i < allDigits.Length; i++)
-				displayWithPunctuation = displayWithPunctuation.Substring( 0, displayWithPunctuation.Length - 1 );
+			// start of the punctuated string until one digit for each excess digit is gone.
+			for(int i = this.Digits; i < allDigits.Length; )
+			{
+				if( displayWithPunctuation[0] != '.' && displayWithPunctuation[0] != ':' )
+					i++;
+				displayWithPunctuation = displayWithPunctuation.Substring( 1 );
+			}
 
 			// Counts the digit cells passed so far. A dot or colon is drawn in the gap just before
 			// cell number index.
