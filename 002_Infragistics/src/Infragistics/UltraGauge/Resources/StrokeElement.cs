@@ -348,10 +348,10 @@ namespace Infragistics.UltraGauge.Resources
         /// </summary>
         public virtual bool IsVisible()
         {
-            // All four must hold: a positive thickness, a brush element present, and a colour that
-            // is neither Empty nor Transparent. Equality compares names too, so a zero-alpha
+            // Needs a positive thickness and either a brush element or a colour that is neither
+            // Empty nor Transparent. Equality compares names too, so a zero-alpha
             // colour made from ARGB still counts as visible.
-            return this.Thickness > 0 && this.BrushElement != null && this.Color != System.Drawing.Color.Empty && this.Color != System.Drawing.Color.Transparent;
+            return this.Thickness > 0 && (this.BrushElement != null || (this.Color != System.Drawing.Color.Empty && this.Color != System.Drawing.Color.Transparent));
         }
         #endregion //Extension methods
 		#endregion //Methods
