@@ -385,9 +385,12 @@ namespace Infragistics.Win.AppStyling
             }
             if (styleSetTargetCompTable != null)
             {
-                // The clone receives the same table instance, not a copy, so target-component
-                // changes made through either library are seen by both.
-                clone.styleSetTargetCompTable = styleSetTargetCompTable;
+                // The clone receives its own copy of the table, so target-component changes made
+                // through either library are not seen by the other.
+                foreach (KeyValuePair<string, string> pair in styleSetTargetCompTable)
+                {
+                    clone.StyleSetTargetComponents.Add(pair.Key, pair.Value);
+                }
             }
             if (colorCategories != null)
             {
@@ -1207,10 +1210,15 @@ namespace Infragistics.Win.AppStyling
             {
                 StyleSetInfo styleSet = styleSets[i];
                 StyleSetInfo current;
+                int steps = 0;
                 // TryGetStyleSet returns false for a null or unknown name, so a chain ends at the
                 // first set with no BasedOn or with a BasedOn naming a missing set.
                 for (string name = styleSet.BasedOn; TryGetStyleSet(name, out current); name = current.BasedOn)
                 {
+                    if (++steps > count)
+                    {
+                        break;
+                    }
                     if (current == styleSet)
                     {
                         if (parseInfo.CanThrowExceptions)
