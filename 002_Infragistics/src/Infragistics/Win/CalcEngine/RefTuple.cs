@@ -1062,7 +1062,7 @@ namespace Infragistics.Win.CalcEngine
 		
 		/// <summary>
 		/// Only numeric scopes can be advanced. For example, "x(3)" becomes "x(4)" and "x(-1)"
-		/// becomes "x(0)". Other scopes are left as they are and return false.
+		/// becomes "x(+0)". Other scopes are left as they are and return false.
 		/// </summary>
 		public bool IncrementScope()
 		{
@@ -1125,10 +1125,10 @@ namespace Infragistics.Win.CalcEngine
 							break;
 
 						case RefScope.RelativeIndex:
-							// A positive offset needs an explicit '+', so it is not read back as
+							// A zero or positive offset needs an explicit '+', so it is not read back as
 							// an absolute Index. A negative value already carries its '-' from the
 							// number formatting.
-							if ( this.scopeIndex > 0 )
+							if ( this.scopeIndex >= 0 )
 								sb.Append( '+' );
 							sb.Append( this.scopeIndex );
 							break;
