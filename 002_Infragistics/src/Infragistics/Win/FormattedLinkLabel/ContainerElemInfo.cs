@@ -99,8 +99,8 @@ namespace Infragistics.Win.FormattedLinkLabel
                         if (this.lastValidElem != i)
                             elemList[i] = elemList[this.lastValidElem];
 						
+                        elemList[this.lastValidElem] = null;
                         this.lastValidElem--;
-                        elemList[i] = null;
 
                         return elem;
                     }
