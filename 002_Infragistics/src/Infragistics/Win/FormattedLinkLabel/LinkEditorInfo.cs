@@ -287,7 +287,7 @@ namespace Infragistics.Win.FormattedLinkLabel
 					}
 					else if ( null != uri )
 					{
-						linkref = uri.IsFile ? uri.LocalPath : uri.PathAndQuery;
+						linkref = uri.IsFile ? uri.LocalPath : uri.AbsoluteUri;
 					}
 				}
 			}
