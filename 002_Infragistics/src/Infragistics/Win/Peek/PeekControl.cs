@@ -1018,7 +1018,7 @@ namespace Infragistics.Win.Peek
 		{
 			base.OnParentChanged( e );
 
-			if ( this.Parent != null )
+			if ( this.Parent != null && this.peekOwner != null )
 			{
 				this.CreateRegionPathAndRects();
 			}
