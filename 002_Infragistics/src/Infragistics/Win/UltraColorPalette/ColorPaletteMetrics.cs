@@ -320,7 +320,7 @@ namespace Infragistics.Win.UltraColorPalette
             this.colorComponentAreaSize = new System.Drawing.Size( x, h );
 
             // now calc the hex area size.
-            this.hexColorEditorAreaSize = new Size( this.ColorComponentAreaSize.Width, this.ColorComponentTextBoxSize.Height );
+            this.hexColorEditorAreaSize = new Size( this.colorComponentAreaSize.Width, this.ColorComponentTextBoxSize.Height );
 
             
             // 
@@ -480,7 +480,7 @@ namespace Infragistics.Win.UltraColorPalette
 			this.colorComponentAreaSize = new System.Drawing.Size( x, h );
 
 			// now calc the hex area size.
-			this.hexColorEditorAreaSize = new Size( this.ColorComponentAreaSize.Width, this.ColorComponentTextBoxSize.Height );
+			this.hexColorEditorAreaSize = new Size( this.colorComponentAreaSize.Width, this.ColorComponentTextBoxSize.Height );
 
 			
 			// 
