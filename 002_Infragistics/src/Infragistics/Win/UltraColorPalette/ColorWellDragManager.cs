@@ -339,8 +339,8 @@ namespace Infragistics.Win.UltraColorPalette
 
 			// Install a Message filter to eat Esc key messages.
 			this.ultraColorWellMessageFilter = new UltraColorWellMessageFilter(this);
-			// The filter swallows every keyboard and mouse message in its range until it is
-			// removed.
+			// The filter swallows keyboard messages in its range until it is removed; mouse
+			// messages pass through.
 			Utilities.AddMessageFilter(this.ultraColorWellMessageFilter);
 
 			// take the color being dragged out of the custom palette if
@@ -384,6 +384,8 @@ namespace Infragistics.Win.UltraColorPalette
 		{
 			private ColorWellDragManager colorWellDragManager;
 
+			private const int WM_MOUSEFIRST = 0x0200;
+
 			/// <summary>
 			/// Create the message filter for UltraColorWell.
 			/// </summary>
@@ -407,9 +409,9 @@ namespace Infragistics.Win.UltraColorPalette
 				if (m.Msg == (int)Win32.UnsafeNativeMethods.Wm.WM_KEYDOWN && m.WParam == (IntPtr)Infragistics.Win.Utilities.VK_ESCAPE)
 							this.colorWellDragManager.DragCancel();
 
-				// Returning true discards every key and mouse message during the drag, so the
-				// palette gets no clicks or keys until the filter is removed.
-				return true;
+				// Key messages are discarded during the drag; mouse messages reach the palette
+				// so the drag can move and end.
+				return m.Msg < WM_MOUSEFIRST;
 			}
 				
 			#endregion
