@@ -509,10 +509,13 @@ namespace Infragistics.Win.UltraColorPalette
 
         void IDeserializationCallback.OnDeserialization(object sender)
         {
-            // Item change handlers are hooked only after the whole object graph has been
+            // Item change handlers are re-hooked once after the whole object graph has been
             // deserialized. The virtual hook then runs.
             foreach (T item in (IEnumerable<T>)this)
-                item.SubObjectPropChanged += this.SubObjectPropChangeHandler;
+            {
+                item.SubObjectPropChanged -= new SubObjectPropChangeEventHandler(this.OnSubObjectPropChanged);
+                item.SubObjectPropChanged += new SubObjectPropChangeEventHandler(this.OnSubObjectPropChanged);
+            }
 
             this.OnDeserialization();
         }
