@@ -137,7 +137,7 @@ namespace Infragistics.Win.UltraColorPalette
         {
             // The non-short-circuit | evaluates both operands. This reads the raw field, so no
             // padding happens here.
-            return base.ShouldSerializeHelper(typeConverter) | colors.Count > 0;
+            return base.ShouldSerializeHelper(typeConverter) | (colors != null && colors.Count > 0);
         }
 
         #region Private Members/Properties
@@ -164,9 +164,9 @@ namespace Infragistics.Win.UltraColorPalette
             base.InitializeFrom(sourceItem);
 
             GridPaletteRow sourceGridPaletteRow = sourceItem as GridPaletteRow;
-            // This assigns the source's list reference, not a copy, so both rows share one list
-            // and an edit through either shows in both.
-            this.colors = sourceGridPaletteRow.colors;
+            // The source's colors are copied into a new list, so an edit through either row does
+            // not show in the other.
+            this.colors = sourceGridPaletteRow.colors != null ? new List<Color>(sourceGridPaletteRow.colors) : null;
         }
 
         #endregion // Base Class Overrides
@@ -181,7 +181,7 @@ namespace Infragistics.Win.UltraColorPalette
         {
             this.VerifyColors();
 
-            if (index < 0 || index >= this.colors.Count)
+            if (index < 0 || this.colors == null || index >= this.colors.Count)
                 throw new IndexOutOfRangeException("Index must be between 0 and the number of columns");
         }
 
