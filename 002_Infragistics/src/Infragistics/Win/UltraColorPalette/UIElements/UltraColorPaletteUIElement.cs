@@ -1740,7 +1740,7 @@ namespace Infragistics.Win.UltraColorPalette.UIElements
 		/// Maps an element to the number it sorts by in the tab order. An embedded editor whose
 		/// owner is a ColorPaletteEditorOwnerBase takes the TabIndexResolved of its enclosing
 		/// ColorPaletteUIElementBase, so an editor sorts with the palette part it belongs to.
-		/// Anything else that is not a palette element gets -1, which
+		/// Anything else that is not a palette element or button gets -1, which
 		/// GetAllFocusableDescendantElements treats as "not in the tab order".
 		/// </summary>
 		private static decimal GetTabIndex( UIElement element )
@@ -1759,6 +1759,11 @@ namespace Infragistics.Win.UltraColorPalette.UIElements
 
 			if ( null != paletteElement )
 				return paletteElement.TabIndexResolved;
+
+			ColorPaletteButtonUIElementBase buttonElement = element as ColorPaletteButtonUIElementBase;
+
+			if ( null != buttonElement )
+				return buttonElement.TabIndex;
 
 			// return invalid value
 			//
