@@ -227,7 +227,7 @@ namespace Infragistics.Win.UltraDataGridView
             //
             if ( this.valueList != null )
             {
-                // The subscription made by the ValueList getter is released and the field cleared
+                // The subscription made by the ValueList getter or setter is released and the field cleared
                 // so the list holds no reference to a disposed column.
                 this.valueList.SubObjectPropChanged -= new SubObjectPropChangeEventHandler( this.SubObjectPropChangeEventHandler );
                 this.valueList = null;
@@ -528,14 +528,17 @@ namespace Infragistics.Win.UltraDataGridView
 
 			set
 			{
-                // A replaced list is unsubscribed, but the new list is not subscribed here, so its
-                // sub-object changes do not dirty cells.
+                // A replaced list is unsubscribed and the new list is subscribed, so its
+                // sub-object changes dirty cells.
                 if ( this.valueList != null )
                 {
                     this.valueList.SubObjectPropChanged -= this.SubObjectPropChangeEventHandler;
 				}
 
 				this.valueList = value;
+
+                if ( this.valueList != null )
+                    this.valueList.SubObjectPropChanged += this.SubObjectPropChangeEventHandler;
 
                 // Cells are repainted because their display text may come from the new list.
                 this.SafeDirtyChildElements();
