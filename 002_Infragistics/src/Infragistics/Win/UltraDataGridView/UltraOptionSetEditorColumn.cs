@@ -18,8 +18,8 @@ namespace Infragistics.Win.UltraDataGridView
         #region Private Members
 
         /// <summary>
-        /// Created lazily by the ValueList getter, which is also the only place the change handler
-        /// is attached. Stays null until that getter runs or a value is assigned.
+        /// Created lazily by the ValueList getter. The change handler is attached whenever a list
+        /// is created or assigned. Stays null until that getter runs or a value is assigned.
         /// </summary>
         private Infragistics.Win.ValueList valueList;
 
@@ -89,6 +89,8 @@ namespace Infragistics.Win.UltraDataGridView
             {
                 this.valueList.SubObjectPropChanged -= new Infragistics.Shared.SubObjectPropChangeEventHandler(this.SubObjectPropChangeEventHandler);
             }
+
+            base.Dispose(disposing);
         }
 
         #endregion //Dispose
@@ -222,7 +224,7 @@ namespace Infragistics.Win.UltraDataGridView
 			// The same rule applies at the end of the text. For a value "abc", Right is released
 			// when SelectionStart is 3.
 			if ( keyData == Keys.Right && this.Editor.IsInEditMode 
-				&& this.Editor.SelectionStart == this.Editor.Value.ToString().Length )
+				&& this.Editor.SelectionStart == ( null == this.Editor.Value ? 0 : this.Editor.Value.ToString().Length ) )
 				return false;
 
 			// Every other key is decided by the base column, with the WinForms result passed
@@ -520,6 +522,9 @@ namespace Infragistics.Win.UltraDataGridView
 
 				// Null may be assigned. The next read of the getter then creates a fresh list.
 				this.valueList = value;
+
+				if ( null != this.valueList )
+					this.valueList.SubObjectPropChanged += new Infragistics.Shared.SubObjectPropChangeEventHandler( this.SubObjectPropChangeEventHandler );
 
 				// new for a12. dirty for re-position
 				this.SafeDirtyChildElements();
