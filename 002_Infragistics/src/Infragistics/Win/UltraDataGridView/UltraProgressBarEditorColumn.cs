@@ -255,13 +255,24 @@ namespace Infragistics.Win.UltraDataGridView
 		{
 			get
 			{
-				return this.ProgressBarEditor.FillAppearance;
+				AppearanceBase appearance = this.ProgressBarEditor.FillAppearance;
+				this.SyncFillAppearanceHolder( appearance );
+				return appearance;
 			}
 
 			set
 			{
 				this.ProgressBarEditor.FillAppearance = value;
+				this.SyncFillAppearanceHolder( this.ProgressBarEditor.FillAppearance );
 			}
+		}
+
+		private void SyncFillAppearanceHolder( AppearanceBase appearance )
+		{
+			if ( this.fillAppearanceHolder == null )
+				this.fillAppearanceHolder = new AppearanceHolder();
+
+			this.fillAppearanceHolder.Appearance = appearance;
 		}
 
 		/// <summary>
