@@ -1364,13 +1364,13 @@ namespace Infragistics.Win.UltraWinEditors
 
         internal void DoCheck()
         {
-            // The click and mnemonic cycle is: Unchecked to Checked, Indeterminate to Checked, and
+            // The click and mnemonic cycle is: Unchecked to Checked, Indeterminate to Unchecked, and
             // Checked to Indeterminate when ThreeState is on, otherwise to Unchecked. Each step
             // goes through the CheckState setter, so Before handlers can cancel it.
             if (CheckState.Unchecked == this.CheckState)
                 this.CheckState = CheckState.Checked;
             else if (CheckState.Indeterminate == this.CheckState)
-                this.CheckState = CheckState.Checked;
+                this.CheckState = CheckState.Unchecked;
             else if (this.ThreeState)
                 this.CheckState = CheckState.Indeterminate;
             else
@@ -2322,7 +2322,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// </summary>
         private void SyncBackColor()
         {
-            this.BackColor = Utilities.ResolveControlBackColor(StyleUtils.GetRole(this, StyleUtils.Role.UltraCheckEditor),
+            base.BackColor = Utilities.ResolveControlBackColor(StyleUtils.GetRole(this, StyleUtils.Role.UltraCheckEditor),
                 StyleUtils.GetResolutionOrder(this),
                 this.HasAppearance ? this.Appearance : null,
                 this.BackColorInternal);
