@@ -73,9 +73,9 @@ namespace Infragistics.Win.UltraWinEditors
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		public void ResetValue()
 		{
-			// Writes the field directly, bypassing the setter, so resetting raises no
-			// MidpointValue notification.
-			this.value = null;
+			// Goes through the setter, so resetting raises the MidpointValue notification
+			// when a value was set.
+			this.Value = null;
 		}
 		#endregion MidpointSettings Specific
 
