@@ -197,9 +197,9 @@ namespace Infragistics.Win.UltraWinEditors
             // serialized.
             if (ColorPickerEditor.IsInEditMode)
                 return ColorPickerEditor.ShouldSerializeColor();
-            // Outside edit mode the color is serialized only when it differs from the current
-            // default color.
-            return colorValue != defaultColorValue;
+            // Outside edit mode the color is serialized unless it matches both the current
+            // default color and the initial Control color.
+            return colorValue != defaultColorValue || colorValue != System.Drawing.SystemColors.Control;
         }
 
         #endregion //ShouldSerializeColor
@@ -819,9 +819,9 @@ namespace Infragistics.Win.UltraWinEditors
                 {
                 }
 
-				// This cast has no try, so a non-null, non-Color editor value throws here even
-				// after the copy above was skipped.
-				this.SetText( GetDisplayStrFromColor( (Color)this.ControlEditor.Value ) ) ;
+				// The text is updated only when the editor value is a Color.
+				if (this.ControlEditor.Value is Color)
+					this.SetText( GetDisplayStrFromColor( (Color)this.ControlEditor.Value ) ) ;
 			}
 
 			// If the text is empty, reset the value to the empty or the default color.
