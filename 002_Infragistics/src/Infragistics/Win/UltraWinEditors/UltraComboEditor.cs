@@ -991,6 +991,7 @@ namespace Infragistics.Win.UltraWinEditors
                     // Currency handlers are detached before the source changes and attached after,
                     // so the manager for the current source is the one hooked.
                     this.HookDataSourceEvents(false);
+                    this.currencyManager = null;
                     this.BindableValueList.DataSource = value;
                     dataSource = this.BindableValueList.DataSource as IComponent;
                     if (dataSource != null)
