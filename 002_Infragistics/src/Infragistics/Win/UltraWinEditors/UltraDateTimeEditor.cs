@@ -1998,7 +1998,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// </summary>
         private void SyncBackColor()
         {
-            this.BackColor = Utilities.ResolveControlBackColor(StyleUtils.GetMainRole(this), StyleUtils.GetResolutionOrder(this),
+            base.BackColor = Utilities.ResolveControlBackColor(StyleUtils.GetMainRole(this), StyleUtils.GetResolutionOrder(this),
                 HasAppearance ? this.Appearance : null, this.backColorInternal);
         }
 
@@ -3046,7 +3046,7 @@ namespace Infragistics.Win.UltraWinEditors
 			if ( 0 != ( requestedProps & AppearancePropFlags.BackColorDisabled ) &&
 				! appData.HasPropertyBeenSet( AppearancePropFlags.BackColorDisabled ) )
 			{
-				appData.BackColorDisabled = System.Drawing.SystemColors.GrayText;
+				appData.BackColorDisabled = System.Drawing.SystemColors.Control;
 				requestedProps &= ~AppearancePropFlags.BackColorDisabled;
 			}
 
