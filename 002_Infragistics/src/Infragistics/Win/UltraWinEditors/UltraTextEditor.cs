@@ -824,7 +824,7 @@ namespace Infragistics.Win.UltraWinEditors
 
 			if ( ( requestedProps & AppearancePropFlags.Cursor ) != 0 )
 			{
-				if ( appData.HasPropertyBeenSet( AppearancePropFlags.Cursor ) )
+				if ( ! appData.HasPropertyBeenSet( AppearancePropFlags.Cursor ) )
 				{
 					if ( appData.Cursor == null )
 					{
