@@ -142,11 +142,13 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc
 					for ( int i = 0; i < this.TextBox.Text.Length; i++ ) 
 					{
 						char c = this.TextBox.Text[i];
+						if ( i == 0 && c == '-' )
+							continue;
 						this.Calculator.PushButton( c.ToString( ) );
 					}
 
 					// After the digits are entered, the sign is applied with the +/- key. For "-3"
-					// the characters "-" and "3" are pushed first, then "+/-".
+					// the character "3" is pushed first, then "+/-".
 					if ( this.TextBox.Text.StartsWith( "-" ) ) 
 					{
 						this.Calculator.PushButton( "+/-" );
