@@ -889,7 +889,7 @@ namespace Infragistics.Win.UltraWinEditors.UltraWinCalc
 						
 						//check to see that the char after the : is a valid 
 						//  1)  a operator token, or 2) a digitchar
-						if (IsToken(text[index]) || char.IsDigit(text[index]))
+						if (index >= text.Length || IsToken(text[index]) || char.IsDigit(text[index]))
 							return new string[0];
 
 						//HANDLE MC/MS/MR/M+
