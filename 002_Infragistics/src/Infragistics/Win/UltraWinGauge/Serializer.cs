@@ -760,7 +760,9 @@ namespace Infragistics.Win.UltraWinGauge
                         }
                         break;
                     case Infragistics.Win.UltraWinGauge.PresetType.Appearance:
-                        // The unchanged propertyMap is the list of Appearance-Category properties.
+                        // The appearance list, when one is given, replaces the full list.
+                        if (appearanceProperties != null)
+                            propertyMap = appearanceProperties;
                         break;
                     case Infragistics.Win.UltraWinGauge.PresetType.BehaviorAndDesign:
                         {
@@ -1238,7 +1240,7 @@ namespace Infragistics.Win.UltraWinGauge
                     {
                         string childName = childNode.Name;
                         string[] tagSplit;
-                        if (childName != null && childName.Length > 0 || this.TagPrefix == "")
+                        if (childName != null && childName.IndexOf(':') > -1)
                             tagSplit = childName.Split(':');
                         else
                             tagSplit = new string[] { this.TagPrefix, childNode.LocalName };
