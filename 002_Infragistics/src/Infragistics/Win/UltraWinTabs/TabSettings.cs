@@ -1165,6 +1165,9 @@ namespace Infragistics.Win.UltraWinTabs
             this.ScrollArrowStyle = ScrollArrowStyle.VisualStudio;
             // 3 must match TabsPerRowDefault and the final check in ShouldSerialize.
             this.TabsPerRow = 3;
+            this.TabHeight = -1;
+            this.ScaleImages = ScaleImage.OnlyWhenNeeded;
+            this.MaxTabWidth = 0;
         }
 
         [EditorBrowsable(EditorBrowsableState.Advanced)]
@@ -1182,8 +1185,9 @@ namespace Infragistics.Win.UltraWinTabs
                 return true;
             }
             // This is the last check in the chain. With every other setting at its default, the
-            // result depends only on whether TabsPerRow still equals 3.
-            return (this.TabsPerRow != 3);
+            // result depends only on whether TabsPerRow still equals 3 and MaxTabWidth still
+            // equals 0.
+            return ((this.TabsPerRow != 3) || (this.MaxTabWidth != 0));
         }
     }
 }
