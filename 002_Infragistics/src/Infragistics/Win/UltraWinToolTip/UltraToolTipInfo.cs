@@ -445,6 +445,8 @@ namespace Infragistics.Win.UltraWinToolTip
             this.ResetToolTipText();
             this.ResetEnabled();
             this.ResetTag();
+            this.ResetToolTipTextFormatted();
+            this.ResetToolTipTextStyle();
 		}
 
         /// <summary>
