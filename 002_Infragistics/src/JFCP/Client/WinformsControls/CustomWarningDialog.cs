@@ -120,7 +120,7 @@ namespace JFCP.Client.WinformsControls
                         SoapFormatter formatter = new SoapFormatter();
                         // The whole list is serialized to SOAP XML, and that text is what the user
                         // sees. With no exception chain, the output is just an empty list.
-                        formatter.Serialize(memoryStream, exceptionDataContractList);
+                        formatter.Serialize(memoryStream, exceptionDataContractList.ToArray());
                         // Rewinds the stream to the start. Otherwise the reader would begin at the
                         // end of what was written and return an empty string.
                         memoryStream.Position = 0;
@@ -157,9 +157,9 @@ namespace JFCP.Client.WinformsControls
                 else
                 {
                     // This label is overwritten straight away by the toggle on the next line after
-                    // the if/else. After that toggle, a collapse ends with "Hide Error Details
-                    // <<".
-                    this.m_detailsBtn.Text = "See Error Details >>";
+                    // the if/else. After that toggle, a collapse ends with "See Error Details
+                    // >>".
+                    this.m_detailsBtn.Text = "Hide Error Details <<";
                     this.Size = new System.Drawing.Size(1000, 200);
                 }
 
