@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Runtime.Serialization;
 using VALSALOR.ErrHandle;
 using VALSALOR.Stopwatching;
 
@@ -12,8 +13,8 @@ namespace VALSALOR.Tools
 	public class JF_Return_cls
 	{
 		/// <summary>
-		/// The stopwatch is not serialized, so after deserialization it is null and
-		/// ResultMsgEvaluate and ResetToDefaultValues would throw on it.
+		/// The stopwatch is not serialized, so after deserialization a new unnamed one is
+		/// created in its place.
 		/// </summary>
 		[NonSerialized]
 		private JF_Stopwatch_cls DurationStopWatch_lp = new JF_Stopwatch_cls("");
@@ -147,6 +148,12 @@ namespace VALSALOR.Tools
 		public void ResultMsgClear()
 		{
 			ResultMsg = "";
+		}
+
+		[OnDeserialized]
+		private void OnDeserializedRestore_lp(StreamingContext context)
+		{
+			DurationStopWatch_lp = new JF_Stopwatch_cls("");
 		}
 
 		public JF_Stopwatch_cls DurationStopWatch
