@@ -273,6 +273,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
         {
             // Read before the StreamWriter opens the file in append mode, since opening creates
             // it. The header is written only when LogFile reported the file as missing.
+            this.processTimeLoggerConfiguration.LogFile.Refresh();
             bool logFileExists = this.processTimeLoggerConfiguration.LogFile.Exists;
             using (StreamWriter streamWriter = new StreamWriter(this.processTimeLoggerConfiguration.LogFile.FullName, true))
             {

@@ -158,6 +158,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
                             // example, with a start at 10:00:00, a stop firing at 10:01:10 and a
                             // 10 s delay, the duration is 1 min 0 s.
                             MeasureDurationProperty = (DateTime.Now.Subtract(StartTimeProperty.Value)).Subtract(stopTriggerConditionsDelay);
+                            EndTimeProperty = StartTimeProperty.Value.Add(MeasureDurationProperty.Value);
                         }
 
                         stopTriggerConditionsMatchesSince = null;
@@ -393,6 +394,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
         {
             // The file is opened for appending. The header is written only when the file does not
             // exist yet.
+            processTimeLoggerConfiguration.LogFile.Refresh();
             var addHideHeader = !(processTimeLoggerConfiguration.LogFile.Exists);
 
             using (var writer = new StreamWriter(processTimeLoggerConfiguration.LogFile.FullName, true))
