@@ -36,6 +36,7 @@ namespace ProcessMonitoring.Tests
             Assert.Equal(3, stop.Seconds);
             Assert.True(stop.Responding);
             Assert.True(stop.WaitForTitleChange);
+            Assert.Equal(7, CommandlineArguments.Parse(new[] { "--stopTrigger", "CPU:7%;Seconds:3" }).GetStopTrigger().CpuPercentLowerThen);
         }
 
         [Fact]

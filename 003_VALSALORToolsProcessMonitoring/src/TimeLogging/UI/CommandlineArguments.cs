@@ -170,7 +170,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI
 
                 if (name == "cpu")
                 {
-                    Int32.TryParse(strValue, out triggerOptions.CpuPercentLowerThen);
+                    Int32.TryParse(strValue.TrimEnd('%'), out triggerOptions.CpuPercentLowerThen);
                 }
 
                 if (name == "seconds")

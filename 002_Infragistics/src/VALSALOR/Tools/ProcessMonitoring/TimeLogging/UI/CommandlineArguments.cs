@@ -149,7 +149,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI
                     key = item.ToLower();
                 }
 
-                if (key == "cpu") { int.TryParse(value, out o.CpuPercentLowerThen); }
+                if (key == "cpu") { int.TryParse(value.TrimEnd('%'), out o.CpuPercentLowerThen); }
                 if (key == "seconds") { int.TryParse(value, out o.Seconds); }
                 if (key == "responding") { o.Responding = true; }
                 if (key == "waitfortitlechange") { o.WaitForTitleChange = true; }
