@@ -77,6 +77,11 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI.GUI
 
     private void UpdateThreadInfo( IEnumerable<Process> processes )
     {
+      foreach ( Process process in processes )
+      {
+        process.Refresh();
+      }
+
       foreach ( ListViewItem item in this.ProcessInfoListView.Items )
       {
         ListViewGroup group = item.Group;
