@@ -110,6 +110,11 @@ namespace ProcessMonitoring.Tests
                     Assert.Equal(1, closeUps);
                     Assert.Equal(childItem.DisplayText, combo.Text);
                     Assert.Equal(childItem.DisplayText, textBox.Text);
+
+                    dropDownButton.PerformClick();
+                    Application.DoEvents();
+                    Assert.True(combo.DroppedDown);
+                    Assert.Equal(new[] { childItem.DisplayText }, combo.CheckedItems.Cast<ValueListItem>().Select(item => item.DisplayText));
                     child.Kill();
                 }
             }

@@ -181,7 +181,6 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI.GUI
                 // In single-select mode only the first element is used; an empty sequence leaves
                 // the current selection unchanged.
                 IEnumerator<ProcessExtensions.ProcessNameAndId> pE = processNameAndIds.GetEnumerator() ;
-                pE.Reset();
 
                 if (pE.MoveNext() == true)
                     this.SetSelectedProcess(pE.Current);
@@ -234,8 +233,8 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI.GUI
         {
             base.OnBeforeDropDown(args);
             // Rebuilding on every opening keeps the list in step with processes that start or exit
-            // while the window is open.
-            RefreshProcessList();
+            // while the window is open; the current selection is carried over to the new list.
+            SetSelectedProcesses(GetSelectedProcesses());
         }
         #endregion
     }
