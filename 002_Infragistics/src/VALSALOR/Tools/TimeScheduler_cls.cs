@@ -163,8 +163,11 @@ public class TimeScheduler_cls
                                         string[] strArray = TimeSchedule_strArray_Item_Value_str.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
                                         DefaultDateTime = new DateTime();
                                         TS_TimeMax = TimeGetMax(TS_TimeMax, JF_Tools.CTypeTryDefault<DateTime>(strArray[0], ref DefaultDateTime));
-                                        DefaultDateTime = new DateTime();
-                                        TS_TimeMax = TimeGetMax(TS_TimeMax, JF_Tools.CTypeTryDefault<DateTime>(strArray[1], ref DefaultDateTime));
+                                        if (strArray.Length > 1)
+                                        {
+                                            DefaultDateTime = new DateTime();
+                                            TS_TimeMax = TimeGetMax(TS_TimeMax, JF_Tools.CTypeTryDefault<DateTime>(strArray[1], ref DefaultDateTime));
+                                        }
                                         break;
 
                                     case "TP":
@@ -477,10 +480,10 @@ public class TimeScheduler_cls
                                                             }
                                                         }
                                                         //'Inversed          = 6-2
-                                                        //' Case 6-2, to => If: TimeSchedule (WD=7) <= 6 And TimeSchedule (WD=2) >= 2 ->      True
+                                                        //' Case 6-2, to => If: TimeSchedule (WD=7) >= 6 Or TimeSchedule (WD=2) <= 2 ->      True
                                                         if (WD_StartStop < WD_StartIndex)
                                                         {
-                                                            if (WD_TimeCompare_Num <= WD_StartIndex && WD_TimeCompare_Num >= WD_StartStop)
+                                                            if (WD_TimeCompare_Num >= WD_StartIndex || WD_TimeCompare_Num <= WD_StartStop)
                                                             {
                                                                 this.ResultWeekDayOk = true;
                                                             }
