@@ -181,8 +181,8 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
                 return string.Empty;
             // otherwise update the fileContent properties
             fileContent.lastFileWriteTime = fi.LastWriteTimeUtc;
-            // Updated before the read, so if the read then throws, the same unchanged file is
-            // skipped on the next call.
+            // Updated before the read; if the read then throws, the stored write time is cleared
+            // so the same file is read again on the next call.
             fileContent.lastFileLength = fi.Length;
             try
             {
@@ -194,6 +194,8 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
                     {
                         // Resumes where the last read ended, so only new bytes are decoded and
                         // appended.
+                        if (fileContent.nextReadPosition > fs.Length)
+                            fileContent.nextReadPosition = 0;
                         fs.Seek(fileContent.nextReadPosition, SeekOrigin.Begin);
                         using (TextReader reader = new StreamReader(fs))
                         {
@@ -223,6 +225,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
             catch (Exception)
             {
                 // omit any exceptions, we can not guess what they would mean.
+                fileContent.lastFileWriteTime = DateTime.MinValue;
             }
 
             // Reached when nothing matched or when an exception was swallowed; both read as "no
