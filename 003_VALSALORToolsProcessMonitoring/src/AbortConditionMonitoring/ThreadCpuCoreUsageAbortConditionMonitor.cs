@@ -98,7 +98,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
             foreach (SingleThreadCpuCoreUsageAbortConditionMonitor threadMonitor in monitorsToRemove)
             {
                log.Debug("removing monitor for thread #{0}", threadMonitor.MonitoredThread.ThreadId);
-               this.SingleThreadMonitors.Remove(threadMonitor.MonitoredThread.ThreadId);
+               lock (this.SingleThreadMonitors) this.SingleThreadMonitors.Remove(threadMonitor.MonitoredThread.ThreadId);
                threadMonitor.StopMonitoring();
             }
 
@@ -117,7 +117,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
                   // of them.
                   var threadMonitor = new SingleThreadCpuCoreUsageAbortConditionMonitor(this.processToMonitor, threadToMonitor, this.usagePercent_lp,
                                           this.maximumTimespan, this.averagingTimespan);
-                  this.SingleThreadMonitors.Add(thread.Id, threadMonitor);
+                  lock (this.SingleThreadMonitors) this.SingleThreadMonitors.Add(thread.Id, threadMonitor);
                   
                   // Events are subscribed only after the monitor has started, so a
                   // ProcessMonitoringStarted raised during startup can be missed.
@@ -163,6 +163,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
       {
          get
          {
+            lock (this.SingleThreadMonitors)
             foreach (SingleThreadCpuCoreUsageAbortConditionMonitor monitor in this.SingleThreadMonitors.Values)
             {
                // True as soon as any single-thread monitor has triggered; the matching reason
@@ -178,6 +179,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
       {
          get
          {
+            lock (this.SingleThreadMonitors)
             foreach (SingleThreadCpuCoreUsageAbortConditionMonitor monitor in this.SingleThreadMonitors.Values)
             {
                if (monitor.AbortConditionTriggered)
@@ -196,11 +198,10 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
 
       public void Dispose()
       {
-         // Child monitors are disposed before the loop is stopped, so the loop may still call them
-         // for up to one polling slice.
+         // The loop is stopped before the child monitors are disposed, so it no longer uses them.
+         StopMonitoring();
          foreach(SingleThreadCpuCoreUsageAbortConditionMonitor monitor in this.SingleThreadMonitors.Values)
             monitor.Dispose();
-         StopMonitoring();
       }
    }
 }
