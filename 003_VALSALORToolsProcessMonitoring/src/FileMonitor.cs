@@ -261,8 +261,10 @@ namespace VALSALOR.Tools.ProcessMonitoring
             {
                 using (FileStream fileStream = File.Open(File_DPNE, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
-                    // If the file has been truncated below the saved position, nothing is read and
-                    // the offset is kept.
+                    // If the file has been truncated below the saved position, reading starts again
+                    // from the beginning.
+                    if (fileStream.Length < LastReadPosition)
+                        LastReadPosition = 0;
                     if (fileStream.Length > LastReadPosition)
                     {
                         // Encoding detection reads the first 4 bytes, so the Seek after it is
@@ -308,8 +310,7 @@ namespace VALSALOR.Tools.ProcessMonitoring
         }
 
         /// <summary>
-        /// Chooses an encoding from the byte order mark. With no known mark, ASCII is used, so
-        /// non-ASCII bytes are not decoded as written.
+        /// Chooses an encoding from the byte order mark. With no known mark, UTF-8 is used.
         /// </summary>
         private Encoding DetectFileEncoding(FileStream fs)
         {
@@ -337,7 +338,7 @@ namespace VALSALOR.Tools.ProcessMonitoring
                 return Encoding.UTF32;
             }
 
-            return Encoding.ASCII;
+            return Encoding.UTF8;
         }
 
         /// <summary>
