@@ -234,7 +234,7 @@ namespace VALSALOR.Tools.ProcessMonitoring
                     }
                 }
 
-                rootProcess.Kill();
+                KillAndDisposeProcess(rootProcess);
             }
         }
     }
