@@ -132,6 +132,17 @@ namespace ProcessMonitoring.Tests
         }
 
         [Fact]
+        public void MinAndMaxTakeTheFirstSampleAlsoOutsideTheIntRange()
+        {
+            var memory = new MinMaxAverageCurrent();
+
+            memory.AddValue(3000000000L);
+
+            Assert.Equal(3000000000L, memory.Min);
+            Assert.Equal(3000000000L, memory.Max);
+        }
+
+        [Fact]
         public void SavesTheMeasureValuesOfAManualMeasureToTheLogFile()
         {
             InTempFolder(folder => WithChild("60", process =>

@@ -36,15 +36,14 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
 			Current = value;
 			OnPropertyChanged("Current");
 
-			// A null Min is compared as int.MaxValue and a null Max as int.MinValue, so a first
-			// sample inside int range sets both.
-			if (value < (Min ?? int.MaxValue))
+			// A null Min or Max is always replaced, so the first sample sets both.
+			if (!Min.HasValue || value < Min.Value)
 			{
 				Min = value;
 				OnPropertyChanged("Min");
 			}
 
-			if (value > (Max ?? int.MinValue))
+			if (!Max.HasValue || value > Max.Value)
 			{
 				Max = value;
 				OnPropertyChanged("Max");

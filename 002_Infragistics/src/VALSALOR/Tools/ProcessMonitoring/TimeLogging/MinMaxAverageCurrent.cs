@@ -29,15 +29,14 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
 
             OnPropertyChanged("Current");
 
-            // A null Min compares as int.MaxValue and a null Max as int.MinValue, so the first
-            // added value normally becomes both Min and Max.
-            if (value < (Min ?? int.MaxValue))
+            // A null Min or Max is always replaced, so the first added value becomes both.
+            if (!Min.HasValue || value < Min.Value)
             {
                 Min = value;
                 OnPropertyChanged("Min");
             }
 
-            if (value > (Max ?? int.MinValue))
+            if (!Max.HasValue || value > Max.Value)
             {
                 Max = value;
                 OnPropertyChanged("Max");
