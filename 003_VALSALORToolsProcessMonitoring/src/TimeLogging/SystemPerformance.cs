@@ -18,6 +18,8 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
 
         private readonly PerformanceCounter memoryPerformanceCounter;
 
+        private bool cpuCounterPrimed;
+
         #endregion
 
         #region Constructors and Destructors
@@ -79,11 +81,16 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
 
         public void TimerElapsed(object sender, ElapsedEventArgs e)
         {
-            // A rate counter returns 0 on its first NextValue call, so the first sample adds a 0
-            // to the minimum.
+            // A rate counter returns 0 on its first NextValue call, so the first sample is not
+            // recorded.
             float cpuUsage = this.cpuPerformanceCounter.NextValue();
             // The cast truncates the value. For example, 37.9 % is stored as 37.
-            this.CpuUsage.AddValue((long)cpuUsage);
+            if (this.cpuCounterPrimed)
+            {
+                this.CpuUsage.AddValue((long)cpuUsage);
+            }
+
+            this.cpuCounterPrimed = true;
 
             float memoryFreeKBytes = this.memoryPerformanceCounter.NextValue();
             this.MemoryFreeKBytes.AddValue((long)memoryFreeKBytes);

@@ -37,6 +37,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
 
         private readonly PerformanceCounter cpuPerformanceCounter;
         private readonly PerformanceCounter memoryPerformanceCounter;
+        private bool cpuCounterPrimed;
 
         /// <summary>
         /// Meant to be wired to a timer's Elapsed event, so each call adds exactly one sample to
@@ -45,11 +46,12 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
         public void TimerElapsed(object sender, ElapsedEventArgs e)
         {
             // For a rate counter like this, the first NextValue call returns 0, so the first CPU
-            // sample added is always 0.
+            // sample is not added.
             float cpuLoad = cpuPerformanceCounter.NextValue();
 
             // The cast to long drops the fraction, so 37.9 percent is stored as 37.
-            CpuUsage.AddValue((long)cpuLoad);
+            if (cpuCounterPrimed) { CpuUsage.AddValue((long)cpuLoad); }
+            cpuCounterPrimed = true;
 
             float memAvailableK = memoryPerformanceCounter.NextValue();
             MemoryFreeKBytes.AddValue((long)memAvailableK);
