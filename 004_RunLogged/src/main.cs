@@ -130,14 +130,23 @@ namespace RunLogged
                     process.Start();
                     StreamReader stdOut = process.StandardOutput;
                     StreamReader stdErr = process.StandardError;
+                    string errText = null;
+                    var errThread = new Thread(() => errText = stdErr.ReadToEnd());
+                    errThread.Start();
 
                     do
                     {
                         OutputStreamBuffer(stdOut, logFileStream);
-                        OutputStreamBuffer(stdErr, logFileStream);
                         Thread.Sleep(1);
                     }
                     while (process.HasExited == false);
+
+                    errThread.Join();
+                    if (string.IsNullOrEmpty(errText) == false)
+                    {
+                        Console.Write(errText);
+                        logFileStream.Write(errText);
+                    }
 
                     exitCode = process.ExitCode;
 

@@ -14,8 +14,10 @@ namespace ProcessMonitoring.Tests
             { UseShellExecute = false, RedirectStandardOutput = true };
             using (var process = Process.Start(startInfo))
             {
-                output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
+                var reading = process.StandardOutput.ReadToEndAsync();
+                if (!process.WaitForExit(60000))
+                    process.Kill();
+                output = reading.Result;
                 return process.ExitCode;
             }
         }
@@ -42,6 +44,24 @@ namespace ProcessMonitoring.Tests
             finally
             {
                 Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void AProgramWritingMuchToStandardErrorDoesNotHang()
+        {
+            string logFile = Path.GetTempFileName();
+            try
+            {
+                int exitCode = StartUnderMono("\"" + logFile + "\" /bin/sh -c \"yes e | head -c 200000 >&2; echo done\"", out string output);
+
+                Assert.Equal(0, exitCode);
+                Assert.Contains("done", output);
+                Assert.True(new FileInfo(logFile).Length > 200000);
+            }
+            finally
+            {
+                File.Delete(logFile);
             }
         }
 
