@@ -6,13 +6,13 @@ namespace Infragistics.Win
     /// Colour table for the Office 2013 look. It holds the per-scheme colour arrays used to paint
     /// ribbon, menu, editor, gallery, scrollbar and tab elements.
     /// </summary>
-    public sealed class Office2013ColorTable : MicrosoftColorTable
+    public sealed partial class Office2013ColorTable : MicrosoftColorTable
     {
         /// <summary>
         /// Shared base for the Office 2013 theme tables. It extends the base custom-scheme setup so
         /// that every colour array this theme adds also gets a blended entry for the custom scheme.
         /// </summary>
-        internal abstract class Office2013ThemeTableBase : ThemeTableBase
+        internal abstract partial class Office2013ThemeTableBase : ThemeTableBase
         {
             /// <summary>
             /// Builds the custom colour scheme's entries. Each array is indexed by scheme. Every
