@@ -170,14 +170,14 @@ namespace VALSALOR.Tools.ProcessMonitoring
 
 				//refresh monitor List for the GUI as long as the program is monitoring,
 				//maybe another thread raise an error...
-				DateTime starting = DateTime.MinValue;
+				DateTime lastMonitorConditionsUpdateTime = DateTime.MinValue;
 				var pmLoopEventArgs = new ProcessMonitoringLoopEventArgs();
 				do
 				{
-					if ((DateTime.Compare(DateTime.Now, starting.AddSeconds(1)) > 0))
+					if ((DateTime.Compare(DateTime.Now, lastMonitorConditionsUpdateTime.AddSeconds(1)) > 0))
 					{
 						MonitorConditionsInfo_lp = abortConditionMonitor.GetMonitorConditionsInfo();
-						starting = DateTime.Now;
+						lastMonitorConditionsUpdateTime = DateTime.Now;
 					}
 
 					System.Threading.Thread.Sleep(10);

@@ -25,17 +25,17 @@ namespace RunLogged
             try
             {
                 string commandLine = GetCommandLineArguments();
-                string logFileInfos, skipFirst;
+                string logFilePath, toRunExecutable;
                 // The raw command line is re-parsed here instead of using args, so the target's
                 // arguments reach it with their original quoting and spacing.
-                string remainingArguments = GetFirstArgument(commandLine, out logFileInfos);
-                string toRunExecutable = GetFirstArgument(remainingArguments, out skipFirst);
+                string remainingArguments = GetFirstArgument(commandLine, out logFilePath);
+                string toRunArguments = GetFirstArgument(remainingArguments, out toRunExecutable);
 
-                var logFileInfo = new FileInfo(RemoveQuotes(logFileInfos));
+                var logFileInfo = new FileInfo(RemoveQuotes(logFilePath));
 
-                // skipFirst holds the executable and toRunExecutable holds its arguments, which
-                // matches Execute's parameter order.
-                return Runner.Execute(skipFirst, toRunExecutable, logFileInfo);
+                // The first token left is the executable and the rest are its arguments, the order
+                // in which Execute takes them.
+                return Runner.Execute(toRunExecutable, toRunArguments, logFileInfo);
             }
             catch (Exception ex)
             {

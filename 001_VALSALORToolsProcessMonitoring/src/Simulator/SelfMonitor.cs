@@ -122,9 +122,9 @@ namespace VALSALOR.Tools.ProcessMonitoring.Simulator
             if (processThread == null || processThread.value == null)
                 return -1;
 
-            // Get the refresh timespsan
+            // Get the time since this thread's last read
             DateTime timeNow = DateTime.Now;
-            TimeSpan refreshTimeSpan = timeNow.Subtract(processThread.lastProcessorTimeStamp);
+            TimeSpan elapsedSinceLastRead = timeNow.Subtract(processThread.lastProcessorTimeStamp);
 
             // Get the processor time of the process
             TimeSpan processorTime = processThread.value.TotalProcessorTime;
@@ -133,7 +133,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.Simulator
             TimeSpan averageCpuUsage = processorTime.Subtract(processThread.lastProcessorTime);
             // Percent of one core over the time since this thread's previous read, e.g. 250 ms of
             // processor time over a 500 ms window gives 50.
-            var value = (100 * averageCpuUsage.TotalMilliseconds) / refreshTimeSpan.TotalMilliseconds;
+            var value = (100 * averageCpuUsage.TotalMilliseconds) / elapsedSinceLastRead.TotalMilliseconds;
 
             // Save the processor time and time stamp
             processThread.lastProcessorTime = processThread.value.TotalProcessorTime;

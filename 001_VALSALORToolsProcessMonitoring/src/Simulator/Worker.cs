@@ -38,13 +38,13 @@ namespace VALSALOR.Tools.ProcessMonitoring.Simulator
       }
 
       private int threadNumber;
-      private System.Threading.Thread monitoringThread;
+      private System.Threading.Thread workerThread;
       private bool StopThreadRequested;
       private ProcessThread ProcessThread_lp;
 
       public Worker(int threadNumber)
       {
-         monitoringThread = null;
+         workerThread = null;
          StopThreadRequested = false;
          this.threadNumber = threadNumber;
          ThreadCpuUsage = 0;
@@ -55,13 +55,13 @@ namespace VALSALOR.Tools.ProcessMonitoring.Simulator
       /// </summary>
       public void StartWork()
       {
-         if (monitoringThread == null)
+         if (workerThread == null)
          {
-            monitoringThread = new System.Threading.Thread(DoWork);
-            monitoringThread.Name = "WorkerThread" + threadNumber.ToString();
+            workerThread = new System.Threading.Thread(DoWork);
+            workerThread.Name = "WorkerThread" + threadNumber.ToString();
 
             log.Trace("starting worker thread #{0}", threadNumber);
-            monitoringThread.Start();
+            workerThread.Start();
          }
       }
 
@@ -71,12 +71,12 @@ namespace VALSALOR.Tools.ProcessMonitoring.Simulator
       /// </summary>
       public void StopWork()
       {
-         if (monitoringThread != null)
+         if (workerThread != null)
          {
             StopThreadRequested = true;
-            monitoringThread.Join();
+            workerThread.Join();
             log.Trace("worker thread #{0} stopped", threadNumber);
-            monitoringThread = null;
+            workerThread = null;
          }
       }
 
@@ -88,18 +88,18 @@ namespace VALSALOR.Tools.ProcessMonitoring.Simulator
          log.Trace("worker thread #{0} with ProcesID {1} started.", threadNumber, ProcessThread_lp?.Id);
          do
          {
-            var millisecondsToWork = System.TimeSpan.FromMilliseconds((double)ThreadCpuUsage);
-            var millisecondsToRest = System.TimeSpan.FromMilliseconds((double)(100 - ThreadCpuUsage));
+            var millisecondsToWork = System.TimeSpan.FromMilliseconds(ThreadCpuUsage);
+            var millisecondsToRest = System.TimeSpan.FromMilliseconds(100 - ThreadCpuUsage);
             System.DateTime now = System.DateTime.Now;
 
             System.DateTime workingUntil = now.Add(millisecondsToWork);
-            var memoryLeak = 0d;
+            var spinValue = 0d;
             // The do-while always makes one pass, so even 0% spins briefly before the 100 ms
             // sleep.
             do
             {
-               memoryLeak += millisecondsToWork.TotalMilliseconds;
-               memoryLeak /= 3;
+               spinValue += millisecondsToWork.TotalMilliseconds;
+               spinValue /= 3;
             } while (System.DateTime.Compare(System.DateTime.Now, workingUntil) < 0);
             System.Threading.Thread.Sleep(millisecondsToRest);
          } while (!StopThreadRequested);

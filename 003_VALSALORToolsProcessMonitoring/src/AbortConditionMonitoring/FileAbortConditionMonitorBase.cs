@@ -120,8 +120,8 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
                 currentFiles = GetCurrentExistingFiles();
                 // The loop runs over a copy, because items are removed from the list while it
                 // runs.
-                List<string> stoppedMonitoringFiles = new List<string>(filesToMonitor_lp);
-                foreach (string file in stoppedMonitoringFiles)
+                List<string> filesToMonitorCopy = new List<string>(filesToMonitor_lp);
+                foreach (string file in filesToMonitorCopy)
                 {
                     if (!currentFiles.Contains(file))
                     {

@@ -66,8 +66,8 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
       {
          // Fills the whole buffer with the first reading so averages taken before a minute has
          // passed are not pulled toward zero.
-         totalMemoryMeasures[0] = (Double) (process.WorkingSet64 / 1048576.0); // 1048576 = 1024 * 1024;
-         privateMemoryMeasures[0] = (Double)(process.PrivateMemorySize64 / 1048576.0); // 1048576 = 1024 * 1024;         
+         totalMemoryMeasures[0] = process.WorkingSet64 / 1048576.0; // 1048576 = 1024 * 1024;
+         privateMemoryMeasures[0] = process.PrivateMemorySize64 / 1048576.0; // 1048576 = 1024 * 1024;         
 
          for (int i = 1; i <= memoryMeasureSeconds * memoryMeasureCountPerSecond * 2 - 1; i++)
          {
@@ -81,12 +81,12 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
             {
                this.process.Refresh();
 
-               totalMemoryMeasures[memoryMeasuresPointer] = (Double) (this.process.WorkingSet64 / 1048576.0); // 1048576 = 1024 * 1024;
+               totalMemoryMeasures[memoryMeasuresPointer] = this.process.WorkingSet64 / 1048576.0; // 1048576 = 1024 * 1024;
                // Every sample is also written 600 slots further on; this mirror lets readers sum a
                // contiguous run starting at the pointer.
                totalMemoryMeasures[memoryMeasuresPointer + memoryMeasureSeconds * memoryMeasureCountPerSecond] =
                   totalMemoryMeasures[memoryMeasuresPointer];
-               privateMemoryMeasures[memoryMeasuresPointer] = (Double)(this.process.PrivateMemorySize64 / 1048576.0); // 1048576 = 1024 * 1024;
+               privateMemoryMeasures[memoryMeasuresPointer] = this.process.PrivateMemorySize64 / 1048576.0; // 1048576 = 1024 * 1024;
                privateMemoryMeasures[memoryMeasuresPointer + memoryMeasureSeconds * memoryMeasureCountPerSecond] =
                   privateMemoryMeasures[memoryMeasuresPointer];
 

@@ -104,11 +104,11 @@ namespace VALSALOR.Tools.ProcessMonitoring.ProcessLocation
 			if (result != null)
 			{
 				log.Debug("found Process {0}:{1} by specification {2} after waiting {3}ms for it", result.ProcessName, result.Id, processSpecification, DateTime.Now.Subtract(starting).TotalMilliseconds);
-				IProcessLocator.ProcessLocatedEventHandler evt2 = ProcessLocated;
+				IProcessLocator.ProcessLocatedEventHandler locatedHandler = ProcessLocated;
 
-				if ((evt2 != null))
+				if ((locatedHandler != null))
 				{
-					evt2(this, new ProcessLocatedEventArgs(result));
+					locatedHandler(this, new ProcessLocatedEventArgs(result));
 				}
 			}
 			else

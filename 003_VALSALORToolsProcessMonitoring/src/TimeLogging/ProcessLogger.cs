@@ -56,11 +56,11 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
             {
                 DateTime now = DateTime.Now;
 
-                TimeSpan timeSpan =  now.Subtract((DateTime)this.timerElapsedLastStartTimestamp);
+                TimeSpan sinceLastStart =  now.Subtract((DateTime)this.timerElapsedLastStartTimestamp);
 
                 // Calls within 500 ms of the last accepted call are dropped. A dropped call does
                 // not move the timestamp.
-                if (timeSpan.TotalMilliseconds < 500)
+                if (sinceLastStart.TotalMilliseconds < 500)
                 {
                     log.Debug("Ignoring TimerElapsed() because the last invocation was before less then 500ms.");
                     return;
@@ -135,12 +135,12 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
             {
                 DateTime now = DateTime.Now;
 
-                TimeSpan difference1 = now.Subtract(this.lastTotalProcessorTimeRecordingDateTime);
-                TimeSpan difference2 = currentTotalProcessorTime.Subtract((TimeSpan)this.lastTotalProcessorTime);
+                TimeSpan elapsedTime = now.Subtract(this.lastTotalProcessorTimeRecordingDateTime);
+                TimeSpan processorTimeUsed = currentTotalProcessorTime.Subtract((TimeSpan)this.lastTotalProcessorTime);
 
                 // Processor time over wall time, spread across all cores. For example, 800 ms of
                 // CPU in 1000 ms gives 80, and with 4 cores that becomes 20.
-                double cpuUsagePercent = 100 * difference2.TotalMilliseconds / difference1.TotalMilliseconds;
+                double cpuUsagePercent = 100 * processorTimeUsed.TotalMilliseconds / elapsedTime.TotalMilliseconds;
                 cpuUsagePercent = cpuUsagePercent / Environment.ProcessorCount;
 
                 // The cast truncates, so 19.9 is stored as 19.

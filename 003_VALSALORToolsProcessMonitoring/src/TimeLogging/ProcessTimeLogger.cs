@@ -541,7 +541,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
                 log.Info("PrimaryProcess CPU: {0}", this.PrimaryProcess.CpuUsage.Current);
                 if (ManualStartStopMode || this.PrimaryProcess.MatchesTriggerConditions(this.startTriggerConditions))
                 {
-                    double startTimeTimeRemaining = 0;
+                    double startTriggerConditionsSince = 0;
                     // The first matching tick only records the match time, so the elapsed seconds
                     // start at 0. With a hold time of 0 the measure starts on that same tick.
                     if (this.startTriggerConditionsMatchesSince == null)
@@ -550,12 +550,12 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
                     }
                     else
                     {
-                        startTimeTimeRemaining = DateTime.Now.Subtract(this.startTriggerConditionsMatchesSince.Value).TotalSeconds;
+                        startTriggerConditionsSince = DateTime.Now.Subtract(this.startTriggerConditionsMatchesSince.Value).TotalSeconds;
                     }
 
                     // Example: conditions first match at 10:00:00 with a hold time of 5 s. The
                     // measure starts on the first tick at or after 10:00:05.
-                    if (ManualStartStopMode || startTimeTimeRemaining >= this.startTriggerConditions.SecondsTheConditionsHaveToBeTrue)
+                    if (ManualStartStopMode || startTriggerConditionsSince >= this.startTriggerConditions.SecondsTheConditionsHaveToBeTrue)
                     {
                         // start trigger is happend; -> start measure
                         log.Info("Start Trigger catched, starting measure process");
@@ -578,7 +578,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
                         this.Status = LoggerStatus.StartConditionMet;
                         log.Info(
                                "Start trigger conditions met, start measure in {0} seconds.",
-                               Math.Round(this.startTriggerConditions.SecondsTheConditionsHaveToBeTrue - startTimeTimeRemaining));
+                               Math.Round(this.startTriggerConditions.SecondsTheConditionsHaveToBeTrue - startTriggerConditionsSince));
                     }
                 }
                 else
@@ -603,17 +603,17 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
                 // process exits.
                 if (this.PrimaryProcess.MatchesTriggerConditions(this.stopTriggerConditions))
                 {
-                    double stopTimeTimeRemaining = 0;
+                    double stopTriggerConditionsSince = 0;
                     if (this.stopTriggerConditionsMatchesSince == null)
                     {
                         this.stopTriggerConditionsMatchesSince = DateTime.Now;
                     }
                     else
                     {
-                        stopTimeTimeRemaining = DateTime.Now.Subtract(this.stopTriggerConditionsMatchesSince.Value).TotalSeconds;
+                        stopTriggerConditionsSince = DateTime.Now.Subtract(this.stopTriggerConditionsMatchesSince.Value).TotalSeconds;
                     }
 
-                    if (stopTimeTimeRemaining >= this.stopTriggerConditions.SecondsTheConditionsHaveToBeTrue)
+                    if (stopTriggerConditionsSince >= this.stopTriggerConditions.SecondsTheConditionsHaveToBeTrue)
                     {
                         // stop trigger happend; -> end meausure
                         log.Info("Stop Trigger catched, ending measure process");
@@ -637,7 +637,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
                         this.Status = LoggerStatus.StopConditionMet;
                         log.Info(
                                "Stop trigger conditions met, stopping measure in {0} seconds.",
-                               Math.Round(this.stopTriggerConditions.SecondsTheConditionsHaveToBeTrue - stopTimeTimeRemaining));
+                               Math.Round(this.stopTriggerConditions.SecondsTheConditionsHaveToBeTrue - stopTriggerConditionsSince));
                     }
                 }
                 else
