@@ -320,25 +320,25 @@ namespace VALSALOR.Tools
                     break;
                 //Take Date + Hours + Minutes: 
                 case JF_ToolsFile.DateTimeFormat2_enum.DDMMYYHM:
-                    var dtp4 = new DateTime(DateTime_p.Year, DateTime_p.Month, DateTime_p.Day);
-                    dtp4 = dtp4.AddHours(DateTime_p.Hour);
-                    DateTimeParse_r = dtp4.AddMinutes(DateTime_p.Minute);
+                    var dateToMinute = new DateTime(DateTime_p.Year, DateTime_p.Month, DateTime_p.Day);
+                    dateToMinute = dateToMinute.AddHours(DateTime_p.Hour);
+                    DateTimeParse_r = dateToMinute.AddMinutes(DateTime_p.Minute);
                     break;
                 //Take Date + Hours + Minutes + Seconds: 
                 case JF_ToolsFile.DateTimeFormat2_enum.DDMMYYHMS:
-                    var dtp5 = new DateTime(DateTime_p.Year, DateTime_p.Month, DateTime_p.Day);
-                    dtp5 = dtp5.AddHours(DateTime_p.Hour);
-                    dtp5 = dtp5.AddMinutes(DateTime_p.Minute);
-                    DateTimeParse_r = dtp5.AddSeconds(DateTime_p.Second);
+                    var dateToSecond = new DateTime(DateTime_p.Year, DateTime_p.Month, DateTime_p.Day);
+                    dateToSecond = dateToSecond.AddHours(DateTime_p.Hour);
+                    dateToSecond = dateToSecond.AddMinutes(DateTime_p.Minute);
+                    DateTimeParse_r = dateToSecond.AddSeconds(DateTime_p.Second);
                     break;
                 //Take Date + Hours + Minutes + Seconds + Miliseconds: 2010.01.02 01:02:03:0004 -> Output: Date Time [2010.01.02 01:02:03:0004]] 
                 case JF_ToolsFile.DateTimeFormat2_enum.DDMMYYHMSMS:
-                    var dtp6 = new DateTime(DateTime_p.Year, DateTime_p.Month, DateTime_p.Day);
-                    dtp6 = dtp6.AddHours(DateTime_p.Hour);
-                    dtp6 = dtp6.AddMinutes(DateTime_p.Minute);
-                    dtp6 = dtp6.AddSeconds(DateTime_p.Second);
+                    var dateToMillisecond = new DateTime(DateTime_p.Year, DateTime_p.Month, DateTime_p.Day);
+                    dateToMillisecond = dateToMillisecond.AddHours(DateTime_p.Hour);
+                    dateToMillisecond = dateToMillisecond.AddMinutes(DateTime_p.Minute);
+                    dateToMillisecond = dateToMillisecond.AddSeconds(DateTime_p.Second);
                     // Sub-millisecond ticks are dropped even at the finest precision.
-                    DateTimeParse_r = dtp6.AddMilliseconds(DateTime_p.Millisecond);
+                    DateTimeParse_r = dateToMillisecond.AddMilliseconds(DateTime_p.Millisecond);
                     break;
                 default:
                     DateTimeParse_r = DateTime_p;

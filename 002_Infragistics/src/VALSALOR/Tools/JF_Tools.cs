@@ -68,7 +68,6 @@ namespace VALSALOR.Tools
             public static bool FileIsLocked(System.IO.FileInfo file_DPNE_p)
             {
                 System.IO.FileStream stream = null;
-                System.IO.FileInfo file = file_DPNE_p;
                 try
                 {
                     // Opening for read/write with no sharing fails whenever any other handle is
@@ -76,7 +75,7 @@ namespace VALSALOR.Tools
                     // IOException, so a missing file also reports true.
                     // UnauthorizedAccessException is not an IOException and reaches the caller,
                     // e.g. for a read-only file.
-                    stream = file.Open(System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None);
+                    stream = file_DPNE_p.Open(System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None);
                 }
                 catch (System.IO.IOException ex)
                 {

@@ -160,13 +160,13 @@ public class TimeScheduler_cls
                                 switch (TimeSchedule_strArray_Item_Type_str.ToUpper())
                                 {
                                     case "TS":
-                                        string[] strArray = TimeSchedule_strArray_Item_Value_str.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
+                                        string[] timeSpanBounds = TimeSchedule_strArray_Item_Value_str.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
                                         DefaultDateTime = new DateTime();
-                                        TS_TimeMax = TimeGetMax(TS_TimeMax, JF_Tools.CTypeTryDefault<DateTime>(strArray[0], ref DefaultDateTime));
-                                        if (strArray.Length > 1)
+                                        TS_TimeMax = TimeGetMax(TS_TimeMax, JF_Tools.CTypeTryDefault<DateTime>(timeSpanBounds[0], ref DefaultDateTime));
+                                        if (timeSpanBounds.Length > 1)
                                         {
                                             DefaultDateTime = new DateTime();
-                                            TS_TimeMax = TimeGetMax(TS_TimeMax, JF_Tools.CTypeTryDefault<DateTime>(strArray[1], ref DefaultDateTime));
+                                            TS_TimeMax = TimeGetMax(TS_TimeMax, JF_Tools.CTypeTryDefault<DateTime>(timeSpanBounds[1], ref DefaultDateTime));
                                         }
                                         break;
 
@@ -202,8 +202,8 @@ public class TimeScheduler_cls
                     }
 
                     //DA und TS werden zusammengeführt
-                    TimeSpan timeSpan = TS_TimeMax.TimeOfDay;
-                    TP_TimePointFinish = DA_Datum_Max.AddTicks(timeSpan.Ticks);
+                    TimeSpan timeOfDay = TS_TimeMax.TimeOfDay;
+                    TP_TimePointFinish = DA_Datum_Max.AddTicks(timeOfDay.Ticks);
 
                     //TimePointMax-Finish-Liste
                     TP_TimePointMax = this.DateTimeGetMax(TP_TimePointMax, TP_TimePointFinish);

@@ -35,9 +35,9 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
             // The short pause gives the monitors' own threads time to begin before listeners hear
             // that monitoring started.
             Thread.Sleep(20);
-            var eve = ProcessMonitoringStarted;
-            if (eve != null)
-                eve(this, new ProcessMonitoringStartedEventArgs());
+            var handler = ProcessMonitoringStarted;
+            if (handler != null)
+                handler(this, new ProcessMonitoringStartedEventArgs());
         }
 
         void AbortConditionMonitorProcessMonitoringStarted(Object sender, ProcessMonitoringStartedEventArgs e)
@@ -110,9 +110,9 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
         /// </summary>
         void AbortConditionMonitorTriggeredForward(Object sender, AbortConditionMonitorTriggeredEventArgs e)
         {
-            var eve = AbortConditionMonitorTriggered;
-            if (eve != null)
-                eve(this, e);
+            var handler = AbortConditionMonitorTriggered;
+            if (handler != null)
+                handler(this, e);
         }
 
         /// <summary>

@@ -395,11 +395,11 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging
             // The file is opened for appending. The header is written only when the file does not
             // exist yet.
             processTimeLoggerConfiguration.LogFile.Refresh();
-            var addHideHeader = !(processTimeLoggerConfiguration.LogFile.Exists);
+            var addHeader = !(processTimeLoggerConfiguration.LogFile.Exists);
 
             using (var writer = new StreamWriter(processTimeLoggerConfiguration.LogFile.FullName, true))
             {
-                if (addHideHeader)
+                if (addHeader)
                     writer.WriteLine(GetMeasureResultsHeader());
                 writer.WriteLine(GetMeasureResults(infoText, group1, group2, noUserAndSystemLog));
             }

@@ -75,9 +75,9 @@ namespace VALSALOR.Tools.ProcessMonitoring.TimeLogging.UI
 				
 				o.PtlFilePath = fileToLoad;
 			}
-			catch (Exception saveEx)
+			catch (Exception loadEx)
 			{
-				GetUiDialogs().MessageBoxShow("Error loading File", saveEx.Message);
+				GetUiDialogs().MessageBoxShow("Error loading File", loadEx.Message);
 			}
 			
 			return o;
