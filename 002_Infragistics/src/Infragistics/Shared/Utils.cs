@@ -482,10 +482,10 @@ namespace Infragistics.Shared
             // 255, so luminance 0.5 gives 127 after truncation.
             if (saturation == 0.0)
             {
-                int num4 = (int)(luminance * 255.0);
-                r = num4;
-                g = num4;
-                b = num4;
+                int grayLevel = (int)(luminance * 255.0);
+                r = grayLevel;
+                g = grayLevel;
+                b = grayLevel;
             }
             else
             {

@@ -432,7 +432,7 @@ namespace Infragistics.UltraGauge.Resources
 		internal override bool ShouldSerialize()
 		{
 			// Any setting that differs from its default marks the labels as needing to be saved.
-			if (base.ShouldSerialize() || this._Frequency != 1d || this._PreTerminal != 0d || this._Extent != 85d || this._PostInitial != 0d || this._EqualFontScaling != false )
+			if (base.ShouldSerialize() || this._Frequency != 1d || this._PreTerminal != 0d || this._Extent != 85d || this._PostInitial != 0d || this._EqualFontScaling )
 				return true;
 
 			return false;

@@ -153,8 +153,8 @@ namespace Infragistics.UltraGauge.Resources {
             float fraction = (float)extent / 100;
             float width = bounds.Width * fraction;
             float height = bounds.Height * fraction;
-            float left = (float)( originX - ( width / 2 ) );
-            float top = (float)( originY - ( height / 2 ) );
+            float left = originX - ( width / 2 );
+            float top = originY - ( height / 2 );
 			return new RectangleF( left, top, width, height );
 		}
 
@@ -347,8 +347,8 @@ namespace Infragistics.UltraGauge.Resources {
             double cosTheta = Math.Cos( theta );
             double sinTheta = Math.Sin( theta );
             // Solved from equation for ellipse
-            double x2 = ( halfHeight * halfHeight ) / ( 1 - ( eccentricity * Math.Pow( cosTheta, 2.0 ) ) );
-            double radii = Math.Sqrt( x2 );
+            double radiusSquared = ( halfHeight * halfHeight ) / ( 1 - ( eccentricity * Math.Pow( cosTheta, 2.0 ) ) );
+            double radii = Math.Sqrt( radiusSquared );
             // Extent is a percent of the full radius, so 100 lands on the circumference.
             radii = radii * ( extent / 100.0 );
 

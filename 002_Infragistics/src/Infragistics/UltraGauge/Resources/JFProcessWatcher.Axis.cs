@@ -50,9 +50,9 @@ namespace Infragistics.UltraGauge.Resources
 			double currentMin = this.NumericOf(this.GetStartValue());
 			double currentMax = this.NumericOf(this.GetEndValue());
 			double currentRange = currentMax - currentMin;
-			double maxMax = mapMaximum - mapMinimum;
+			double mapRange = mapMaximum - mapMinimum;
 
-			return mapMinimum + maxMax * (this.NumericOf(value) - currentMin) / currentRange;
+			return mapMinimum + mapRange * (this.NumericOf(value) - currentMin) / currentRange;
 		}
 
 		/// <summary>
@@ -61,13 +61,13 @@ namespace Infragistics.UltraGauge.Resources
 		/// </summary>
 		public virtual object MapInverse(double loc, double mapMinimum, double mapMaximum)
 		{
-			double r = mapMaximum - mapMinimum;
+			double mapRange = mapMaximum - mapMinimum;
 			double min =NumericOf(GetStartValue());
-			double qrange = NumericOf(GetEndValue()) - min;
+			double valueRange = NumericOf(GetEndValue()) - min;
 
 			// The result is boxed in the axis's own value type through InverseNumericOf, for
 			// example a DateTime on a TimeAxis.
-			return InverseNumericOf(min + (loc - mapMinimum) * qrange/r);
+			return InverseNumericOf(min + (loc - mapMinimum) * valueRange/mapRange);
 		}
 
 		public virtual bool InsideRange(object value)

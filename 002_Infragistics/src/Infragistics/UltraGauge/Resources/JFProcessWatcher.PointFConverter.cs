@@ -57,22 +57,22 @@ namespace Infragistics.UltraGauge.Resources
 						// Plain form such as "3.5, 7" is split on the invariant list separator, a
 						// comma; each part is parsed before the count is checked, so bad text
 						// throws a format error first.
-						string[] strArray = sourceString.Split(listSeparator);
-						float[] numArray = new float[strArray.Length];
+						string[] parts = sourceString.Split(listSeparator);
+						float[] coordinates = new float[parts.Length];
 						
-						for (int i = 0; i < numArray.Length; i++)
+						for (int i = 0; i < coordinates.Length; i++)
 						{
-							numArray[i] = (float)numericConverter.ConvertFromString(context, 
-								culture, strArray[i]);
+							coordinates[i] = (float)numericConverter.ConvertFromString(context, 
+								culture, parts[i]);
 						}
 
 						// Exactly two parts are required; "1,2,3" throws.
-						if (numArray.Length != 2)
+						if (coordinates.Length != 2)
 						{
 							throw new ArgumentException();
 						}
 
-						return new PointF(numArray[0], numArray[1]);
+						return new PointF(coordinates[0], coordinates[1]);
 					}
 				}
 				else
@@ -103,11 +103,11 @@ namespace Infragistics.UltraGauge.Resources
 				// ConvertFrom reads back.
 				string separator = culture.TextInfo.ListSeparator + " ";
 				TypeConverter converter = TypeDescriptor.GetConverter(typeof(float));
-				string[] strArray = new string[2];
-				int num = 0;
-				strArray[num++] = converter.ConvertToString(context, culture, p.X);
-				strArray[num++] = converter.ConvertToString(context, culture, p.Y);
-				return string.Join(separator, strArray);
+				string[] parts = new string[2];
+				int index = 0;
+				parts[index++] = converter.ConvertToString(context, culture, p.X);
+				parts[index++] = converter.ConvertToString(context, culture, p.Y);
+				return string.Join(separator, parts);
 			}
 			return base.ConvertTo(context,culture,value,destinationType);
 		}

@@ -37,13 +37,13 @@ namespace Infragistics.UltraGauge.Resources
 
 			if (environment != null)
 			{
-				int i = 0, j = 0, b = 0;
-				bool s1 = false;
+				int i = 0, j = 0, replacementCount = 0;
+				bool tagComplete = false;
 				// Replacements go into this copy while str stays unchanged, so the positions found
 				// in str remain valid across passes.
-				string str3 = str;
+				string result = str;
 
-				int j2 = 0; int j3 = 0;
+				int closeIndex = 0;
 
                 // The loop ends when i becomes -1 (no further '<' or '>') or reaches the last
                 // character.
@@ -52,26 +52,26 @@ namespace Infragistics.UltraGauge.Resources
 					StringBuilder real = new StringBuilder();
 					string keyword = "";
 					string formatString = "";
-					s1 = false;
+					tagComplete = false;
 
 					i = str.IndexOf('<', i);
 					if (i > -1)
 					{
-						j2 = str.IndexOf('>', i + 1);
-						int j1 = str.IndexOf('<', i + 1);					
+						closeIndex = str.IndexOf('>', i + 1);
+						int nextOpenIndex = str.IndexOf('<', i + 1);					
 						// For input like "<a<b>" the inner '<' starts the tag, so only "<b>" is
 						// taken as a keyword.
-						if (j1 > -1 && j1 < j2)
+						if (nextOpenIndex > -1 && nextOpenIndex < closeIndex)
 						{
-							i = j1;
-							j1 = str.IndexOf('<', i + 1);
-							j2 = str.IndexOf('>', i + 1);					
+							i = nextOpenIndex;
+							nextOpenIndex = str.IndexOf('<', i + 1);
+							closeIndex = str.IndexOf('>', i + 1);					
 						}
 
 						j = str.IndexOf(':', i + 1);
 						// A ':' that lies after the closing '>' belongs to a later tag, so this
 						// tag has no format string.
-						if (j2 < j)
+						if (closeIndex < j)
 							j = -1;
 
 						if (j > -1)
@@ -79,7 +79,7 @@ namespace Infragistics.UltraGauge.Resources
 							keyword = str.Substring(i + 1, j - i - 1);
 							i = j;
 							// The tag is rebuilt from its parts, and that text is what gets
-							// replaced in str3, so every identical occurrence is replaced at the
+							// replaced in result, so every identical occurrence is replaced at the
 							// same time.
 							real.Append('<');
 							real.Append(keyword);
@@ -91,7 +91,7 @@ namespace Infragistics.UltraGauge.Resources
 								real.Append(':');
 								real.Append(formatString);
 								real.Append('>');
-								s1 = true;
+								tagComplete = true;
 							}
 							else
 							{
@@ -107,7 +107,7 @@ namespace Infragistics.UltraGauge.Resources
 								real.Append('<');
 								real.Append(keyword);
 								real.Append('>');
-								s1 = true;
+								tagComplete = true;
 							}
 							else
 							{
@@ -122,7 +122,7 @@ namespace Infragistics.UltraGauge.Resources
 					}
 
 
-					if (s1 && keyword.Length > 0)
+					if (tagComplete && keyword.Length > 0)
 					{
 						keyword = keyword.Trim();
 						formatString = formatString.Trim();
@@ -138,10 +138,10 @@ namespace Infragistics.UltraGauge.Resources
 							environment["RENDER_KEYWORD"] = keyword;
 							environment["RENDER_FORMAT"] = formatString;
 
-							string s2 = formatString.ToLower();
+							string lowerFormat = formatString.ToLower();
 							// Any 'd' or 'x' anywhere in the format string triggers this, not only
 							// a leading specifier.
-							if (s2.IndexOf('d') > -1 || s2.IndexOf('x') > -1)
+							if (lowerFormat.IndexOf('d') > -1 || lowerFormat.IndexOf('x') > -1)
 							{
 								// For D and X format specifiers the value must be integral,
 								// so floating point values are truncated to an int here.
@@ -161,7 +161,7 @@ namespace Infragistics.UltraGauge.Resources
 
 							if (value != null)
 							{
-								b++;
+								replacementCount++;
 								string keywordToReplace = real.ToString();
 
 								// An empty format falls back to value.ToString(). Types not listed
@@ -169,39 +169,39 @@ namespace Infragistics.UltraGauge.Resources
 								if (formatString.Length > 0)
 								{
 									if (value is string)
-										str3 = str3.Replace(keywordToReplace, ((string)value).ToString());
+										result = result.Replace(keywordToReplace, (string)value);
 									else if (value is int)
-										str3 = str3.Replace(keywordToReplace, ((int)value).ToString(formatString));
+										result = result.Replace(keywordToReplace, ((int)value).ToString(formatString));
 									else if (value is float)
-										str3 = str3.Replace(keywordToReplace, ((float)value).ToString(formatString));
+										result = result.Replace(keywordToReplace, ((float)value).ToString(formatString));
 									else if (value is double)
-										str3 = str3.Replace(keywordToReplace, ((double)value).ToString(formatString));
+										result = result.Replace(keywordToReplace, ((double)value).ToString(formatString));
 									else if (value is DateTime)
 									{
 										DateTime d = (DateTime)value;
 										try
 										{
-											str3 = str3.Replace(keywordToReplace, d.ToString(formatString));
+											result = result.Replace(keywordToReplace, d.ToString(formatString));
 										}
 										catch(FormatException)
 										{
-											str3 = str3.Replace(keywordToReplace, d.ToString());
+											result = result.Replace(keywordToReplace, d.ToString());
 										}
 									}
 									else if (value is TimeSpan)
 									{
 										TimeSpan t = (TimeSpan)value;
 										// The format string is not applied to TimeSpan values.
-										str3 = str3.Replace(keywordToReplace, t.ToString());
+										result = result.Replace(keywordToReplace, t.ToString());
 									}
 									else if (value is long)
-										str3 = str3.Replace(keywordToReplace, ((long)value).ToString(formatString));
+										result = result.Replace(keywordToReplace, ((long)value).ToString(formatString));
 									else if (value is short)
-										str3 = str3.Replace(keywordToReplace, ((short)value).ToString(formatString));
+										result = result.Replace(keywordToReplace, ((short)value).ToString(formatString));
 								}
 								else
 								{
-									str3 = str3.Replace(keywordToReplace, value.ToString()); 
+									result = result.Replace(keywordToReplace, value.ToString()); 
 								}
 							}
 						}
@@ -212,12 +212,12 @@ namespace Infragistics.UltraGauge.Resources
 				//
 				if (gaugeComponent != null)
 				{
-					RenderLabelEventArgs args = new RenderLabelEventArgs(environment, str3);
+					RenderLabelEventArgs args = new RenderLabelEventArgs(environment, result);
 					gaugeComponent.OnRenderLabel(args);
-					str3 = args.Text;
+					result = args.Text;
 				}
 				
-				return str3;
+				return result;
 			}
 
 			return str; 

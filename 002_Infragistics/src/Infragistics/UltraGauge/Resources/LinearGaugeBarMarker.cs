@@ -84,16 +84,16 @@ namespace Infragistics.UltraGauge.Resources
 				// straight lines run out to the bar's right end.
 				if (right >= bulbRect.Right)
 				{
-					int topLeftWidth = bottom - top;
+					int barThickness = bottom - top;
 					// This is the distance from the circle centre to the chord where the bar's
 					// edges meet the circle. With a bar thickness of 20 and a radius of 20 it is
 					// sqrt(400 - 100), about 17.3. A bar thicker than the circle gives NaN here.
-					double chordCenterRadiusHypot = Math.Sqrt(Math.Pow(radius, 2) - (Math.Pow(topLeftWidth, 2) / 4));
+					double chordCenterRadiusHypot = Math.Sqrt(Math.Pow(radius, 2) - (Math.Pow(barThickness, 2) / 4));
 
 					PointF pf1 = new PointF((int)(bulbCenter.X + chordCenterRadiusHypot),
-						(bulbCenter.Y + topLeftWidth / 2));
+						(bulbCenter.Y + barThickness / 2));
 					PointF pf2 = new PointF((int)(bulbCenter.X + chordCenterRadiusHypot),
-						(bulbCenter.Y - topLeftWidth / 2));
+						(bulbCenter.Y - barThickness / 2));
 
 					float sa = (float)Geometry.RadianToDegree(Geometry.AngularToCartesianReverse(pf2, bulbCenter, radius, false));
 					float ea = (float)Geometry.RadianToDegree(Geometry.AngularToCartesianReverse(pf1, bulbCenter, radius, false));
@@ -154,14 +154,14 @@ namespace Infragistics.UltraGauge.Resources
 				// to the top.
 				if (top <= bulbTopLeft.Y)
 				{
-					int bottomhWidth = right - left;
-					double chordCenterRadiusHypot = Math.Sqrt(Math.Pow(radius, 2) - (Math.Pow(bottomhWidth, 2) / 4));
+					int barThickness = right - left;
+					double chordCenterRadiusHypot = Math.Sqrt(Math.Pow(radius, 2) - (Math.Pow(barThickness, 2) / 4));
 
 					PointF pf1 = new PointF(
-						bulbCenter.X + bottomhWidth / 2,
+						bulbCenter.X + barThickness / 2,
 						(int)(bulbCenter.Y - chordCenterRadiusHypot));
 					PointF pf2 = new PointF(
-						bulbCenter.X - bottomhWidth / 2,
+						bulbCenter.X - barThickness / 2,
 						(int)(bulbCenter.Y - chordCenterRadiusHypot));
 
 					// Angles from this reverse mapping are offset by 90 degrees from the ones
@@ -483,7 +483,7 @@ namespace Infragistics.UltraGauge.Resources
 
 		protected internal override GaugeCollectionObject OnClone()
 		{
-			return this.Clone() as GaugeCollectionObject;
+			return this.Clone();
 		}
 
 		protected internal override void SetComponent(IGaugeComponent gaugeComponent)

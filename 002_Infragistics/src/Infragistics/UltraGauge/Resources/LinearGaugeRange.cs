@@ -196,7 +196,7 @@ namespace Infragistics.UltraGauge.Resources
 
 		protected internal override GaugeCollectionObject OnClone()
 		{
-			return this.Clone() as GaugeCollectionObject;
+			return this.Clone();
 		}
 
 		#endregion Clone

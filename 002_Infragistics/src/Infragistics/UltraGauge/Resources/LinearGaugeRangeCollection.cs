@@ -65,8 +65,7 @@ namespace Infragistics.UltraGauge.Resources
 		{
 			get
 			{
-				GaugeCollectionObject obj = this.GetItem( index );
-				return obj as LinearGaugeRange;
+				return this.GetItem( index ) as LinearGaugeRange;
 			}
 
 			set

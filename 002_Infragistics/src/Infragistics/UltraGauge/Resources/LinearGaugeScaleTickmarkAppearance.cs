@@ -268,7 +268,7 @@ namespace Infragistics.UltraGauge.Resources
 					 90 == this._StartExtent &&
 					 100 == this._EndExtent &&
 					 0.0 == this._PostInitial &&
-					 true == this._Visible )
+					 this._Visible )
 					return false; 
 			}
 

@@ -293,34 +293,34 @@ namespace Infragistics.UltraGauge.Resources
 					char separator = culture.TextInfo.ListSeparator[0];
 					// Each field keeps its surrounding spaces; they are left for the double
 					// converter and Enum.Parse to handle.
-					string[] strArray = str.Split(new char[]
+					string[] parts = str.Split(new char[]
 						{
 							separator
 						});
 
 					// format: Left, Top, Right, Bottom, Measure
-					if (strArray.Length == 5)
+					if (parts.Length == 5)
 					{
-						double[] doubleArray = this.GetValues(new string[] { strArray[0], strArray[1], strArray[2], strArray[3] }, context, culture);
+						double[] values = this.GetValues(new string[] { parts[0], parts[1], parts[2], parts[3] }, context, culture);
 						// The Measure name must match an enum member exactly, since Enum.Parse is
 						// case-sensitive and throws otherwise.
-						return new Margin(doubleArray[0], doubleArray[1], doubleArray[2], doubleArray[3], (Measure)Enum.Parse(typeof(Measure), strArray[4]));
+						return new Margin(values[0], values[1], values[2], values[3], (Measure)Enum.Parse(typeof(Measure), parts[4]));
 					}
 
 					// format: Left, Top, Right, Bottom
-					if (strArray.Length == 4)
+					if (parts.Length == 4)
 					{
-						double[] doubleArray = this.GetValues(strArray, context, culture);
+						double[] values = this.GetValues(parts, context, culture);
 						// Four values give a margin in pixels; a single value applies to all four
 						// sides. For example, "5" gives Left = Top = Right = Bottom = 5 pixels.
-						return new Margin(doubleArray[0], doubleArray[1], doubleArray[2], doubleArray[3]);
+						return new Margin(values[0], values[1], values[2], values[3]);
 					}
 
 					// format: value
-					if (strArray.Length == 1)
+					if (parts.Length == 1)
 					{
-						double[] doubleArray = this.GetValues(strArray, context, culture);
-						return new Margin(doubleArray[0]);
+						double[] values = this.GetValues(parts, context, culture);
+						return new Margin(values[0]);
 					}
 
 					throw new ArgumentException();
@@ -350,17 +350,16 @@ namespace Infragistics.UltraGauge.Resources
 						// back into the five-field form.
 						string separator = culture.TextInfo.ListSeparator + " ";
 						TypeConverter converter = TypeDescriptor.GetConverter(typeof(double));
-						string[] strArray = new string[5];
+						string[] parts = new string[5];
 						int index = 0;
 
-						strArray[index++] = converter.ConvertToString(context, culture, margin.Left);
-						strArray[index++] = converter.ConvertToString(context, culture, margin.Top);
-						strArray[index++] = converter.ConvertToString(context, culture, margin.Right);
-						strArray[index++] = converter.ConvertToString(context, culture, margin.Bottom);
-						strArray[index++] = margin.Measure.ToString();
+						parts[index++] = converter.ConvertToString(context, culture, margin.Left);
+						parts[index++] = converter.ConvertToString(context, culture, margin.Top);
+						parts[index++] = converter.ConvertToString(context, culture, margin.Right);
+						parts[index++] = converter.ConvertToString(context, culture, margin.Bottom);
+						parts[index++] = margin.Measure.ToString();
 
-						string str = String.Join(separator, strArray);
-						return str;
+						return String.Join(separator, parts);
 					}
 
 					// Lets the designer emit code that calls the five-argument constructor.
@@ -458,7 +457,6 @@ namespace Infragistics.UltraGauge.Resources
 
 				if (constructor != null)
 				{
-					ConstructorInfo externalCtor = constructor;
 					object[] args = new object[]
 					{
 						margin.Left,
@@ -467,7 +465,7 @@ namespace Infragistics.UltraGauge.Resources
 						margin.Bottom,
                         margin.Measure
 					};
-					return new InstanceDescriptor(externalCtor, args);
+					return new InstanceDescriptor(constructor, args);
 				}
 				return base.CreateInstanceDescriptor(value);
 			}

@@ -175,7 +175,7 @@ namespace Infragistics.UltraGauge.Resources {
         {
             // Two nulls match by reference; one null against a value compares NaN, which is never
             // equal.
-            return ( ReferenceEquals( valueA, valueB ) ? true : GetDouble( valueA ) == GetDouble( valueB ) );
+            return ( ReferenceEquals( valueA, valueB ) || GetDouble( valueA ) == GetDouble( valueB ) );
         }
 	} // class MathUtil
 }

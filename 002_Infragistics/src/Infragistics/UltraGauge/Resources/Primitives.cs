@@ -280,9 +280,8 @@ namespace Infragistics.UltraGauge.Resources
 			double endAngle = Geometry.DegreeToRadian( this.EndAngle );
 
 			// The radius of the center ellipse
-			System.Drawing.Rectangle b = this.Bounds;
 			// Only the height is used as the radius; the width enters through the eccentricity.
-			double radius = (double)b.Height / 2.0d;
+			double radius = (double)this.Bounds.Height / 2.0d;
 
 			// Gets the eccentricity of the arc based on its width and height
 			double eccentricity = Geometry.Eccentricity( this.Bounds );
@@ -292,7 +291,7 @@ namespace Infragistics.UltraGauge.Resources
 			PointF endPoint = Geometry.EllipsePointAlternate( endAngle, eccentricity, center, radius, this.InnerExtentEnd );
 
 			// Compute the step values for each angle increment
-			int points = Math.Min( 5000, (int)Math.Floor(Math.Abs((endAngle - startAngle) / (Math.PI / 180.0d))) );
+			int points = Math.Min( 5000, (int)Math.Floor(Math.Abs((endAngle - startAngle) / Geometry.DegreeAsRadian)) );
 
 			// A sweep under two degrees cannot form a curve, so no path is produced and HitTest
 			// returns false.
@@ -311,7 +310,7 @@ namespace Infragistics.UltraGauge.Resources
 			{
 				// Steps always advance by one degree from the start angle, so this assumes
 				// EndAngle is greater than StartAngle.
-				double angle = startAngle + ( (Math.PI / 180.0d) * i );
+				double angle = startAngle + ( Geometry.DegreeAsRadian * i );
 				double extentAngle = this.InnerExtentStart + ( extentStep * i );
 				outerCurve[i] = Geometry.EllipsePointAlternate( angle, eccentricity, center, radius, extentAngle );
 			}

@@ -288,7 +288,7 @@ namespace Infragistics.UltraGauge.Resources
 				double angleInDegrees = this.Axis.Map( contextValues["DATA_VALUE"], this.StartAngle, this.EndAngle );
 				double angleInRadians = Geometry.DegreeToRadian(angleInDegrees);
 
-				float coseAngle = (float)System.Math.Cos(angleInRadians);
+				float cosineAngle = (float)System.Math.Cos(angleInRadians);
 				float sineAngle = (float)System.Math.Sin(angleInRadians);
 
 				Point labelCenter = Point.Round( Geometry.EllipsePointAlternate(angleInRadians, mSquared, dialCenter, a, this.Labels.Extent ));
@@ -302,7 +302,7 @@ namespace Infragistics.UltraGauge.Resources
 				// This is the distance from the centre to the dial edge along this angle, using
 				// the full half-width and half-height. minBound is SpanMaximum percent of it and
 				// becomes the space allowed for the label text.
-				double maxBoundInPixels = System.Math.Sqrt( System.Math.Pow( (dialBounds.Width / 2.0) * coseAngle, 2 ) 
+				double maxBoundInPixels = System.Math.Sqrt( System.Math.Pow( (dialBounds.Width / 2.0) * cosineAngle, 2 ) 
 					+ System.Math.Pow( (dialBounds.Height / 2.0) * sineAngle, 2 ));
 				double minBoundInPixels = maxBoundInPixels * (this.Labels.SpanMaximum / 100);
 				
@@ -332,8 +332,8 @@ namespace Infragistics.UltraGauge.Resources
 						if (p2.X - p1.X == 0)
 							slope = 0;
 
-						double angle1 = Geometry.RadianToDegree( Geometry.AngleFromSlope(slope));			
-						double angleSimplified = Geometry.SimplifyAngle(angle1);
+						double tangentAngle = Geometry.RadianToDegree( Geometry.AngleFromSlope(slope));			
+						double angleSimplified = Geometry.SimplifyAngle(tangentAngle);
 						double roundedAngle = System.Math.Round(Geometry.SimplifyAngle(angleInDegrees));
 
 						// The simplified angle is rounded to whole degrees so that angles at

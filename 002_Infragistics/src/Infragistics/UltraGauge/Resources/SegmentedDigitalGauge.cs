@@ -741,7 +741,7 @@ namespace Infragistics.UltraGauge.Resources
 			Polygon polygon = new Polygon( points );
 			polygon.Element = this;
 			
-			if ( lit == true )
+			if ( lit )
 				polygon.BrushElement = this.FontBrushElement;
 			else
 				polygon.BrushElement = this.UnlitBrushElement;

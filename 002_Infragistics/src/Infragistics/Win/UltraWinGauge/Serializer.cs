@@ -169,20 +169,20 @@ namespace Infragistics.Win.UltraWinGauge
             {
                 TagPrefixAttribute WebPrefixAtt = GetTagPrefixAttribute(target.GetType().Assembly);
 
-                Type temp = target.GetType();
-                while (temp != null && temp != typeof(object))
+                Type currentType = target.GetType();
+                while (currentType != null && currentType != typeof(object))
                 {
-                    object[] attributes = temp.Assembly.GetCustomAttributes(typeof(TagPrefixAttribute), true);
+                    object[] attributes = currentType.Assembly.GetCustomAttributes(typeof(TagPrefixAttribute), true);
                     // Every TagPrefixAttribute on the assembly of each type in the chain is
                     // checked. A later match overwrites an earlier one, so the match found highest
                     // up the base chain wins.
                     foreach (TagPrefixAttribute tagPrefix in attributes)
                     {
                         if (tagPrefix.TagPrefix == prefix)
-                            objectType = temp.Assembly.GetType(tagPrefix.NamespaceName + "." + objectName);
+                            objectType = currentType.Assembly.GetType(tagPrefix.NamespaceName + "." + objectName);
                     }
 
-                    temp = temp.BaseType;
+                    currentType = currentType.BaseType;
                 }
 
                 // If we haven't found it in the assembly for the target, then do the lookup
@@ -620,20 +620,20 @@ namespace Infragistics.Win.UltraWinGauge
                                         if (!prop.ShouldSerializeValue(component) && !serializeAllValues)
                                             continue;
 
-                                        foreach (PropertyDescriptor childPropert in prop.GetChildProperties(prop.GetValue(component)))
+                                        foreach (PropertyDescriptor childProperty in prop.GetChildProperties(prop.GetValue(component)))
                                         {
-                                            if (childPropert.SerializationVisibility == DesignerSerializationVisibility.Visible)
+                                            if (childProperty.SerializationVisibility == DesignerSerializationVisibility.Visible)
                                             {
-                                                if (childPropert.ShouldSerializeValue(prop.GetValue(component)) || serializeAllValues)
+                                                if (childProperty.ShouldSerializeValue(prop.GetValue(component)) || serializeAllValues)
                                                 {
-                                                    if (childPropert.Converter.CanConvertTo(typeof(string)))
+                                                    if (childProperty.Converter.CanConvertTo(typeof(string)))
                                                     {
                                                         try
                                                         {
                                                             // A Content property is flattened into attributes
                                                             // named "Prop-Child". ProcessXmlData splits that
                                                             // name again on '-'.
-                                                            xmlWriter.WriteAttributeString(prop.Name + "-" + childPropert.Name, childPropert.Converter.ConvertToInvariantString(childPropert.GetValue(prop.GetValue(component))));
+                                                            xmlWriter.WriteAttributeString(prop.Name + "-" + childProperty.Name, childProperty.Converter.ConvertToInvariantString(childProperty.GetValue(prop.GetValue(component))));
                                                         }
                                                         catch (NullReferenceException)
                                                         {
@@ -1129,23 +1129,23 @@ namespace Infragistics.Win.UltraWinGauge
             //
             if (controlNode == null)
             {
-                Type temp = target.GetType();
-                while (temp != null && temp != typeof(object))
+                Type currentType = target.GetType();
+                while (currentType != null && currentType != typeof(object))
                 {
                     // This is the fallback when the XML was saved from a base type: each signed
                     // base type in an "Infragistics." namespace is tried with its own prefix, from
                     // the most derived type upward.
-                    if (temp.Namespace.StartsWith("Infragistics.")
-                         && this.IsSignedByInfragistics(temp.Assembly))
+                    if (currentType.Namespace.StartsWith("Infragistics.")
+                         && this.IsSignedByInfragistics(currentType.Assembly))
                     {
                         controlNode = this.FindControlNode(xmlDoc.DocumentElement, 
-                            this.GetTagPrefixForType(temp) + ":" + temp.Name);
+                            this.GetTagPrefixForType(currentType) + ":" + currentType.Name);
 
                         if (controlNode != null)
                             break;
                     }
 
-                    temp = temp.BaseType;
+                    currentType = currentType.BaseType;
                 }
             }
 
@@ -1290,7 +1290,7 @@ namespace Infragistics.Win.UltraWinGauge
             // Iterate IList object
             else
             {
-                foreach (XmlAttribute ipropertyNode in node.Attributes)
+                foreach (XmlAttribute propertyAttribute in node.Attributes)
                 {
                     object parentObject = currentObj;
                     PropertyDescriptor prop = null;
@@ -1298,9 +1298,9 @@ namespace Infragistics.Win.UltraWinGauge
                     // Like:    TextHAlignAsString-HorizontalAlignment
                     // This resolves to PropDesc[currentObj][TextHAlignAsString][HorizontalAlignment]
                     //
-                    if (ipropertyNode.Name.IndexOf('-') > -1)
+                    if (propertyAttribute.Name.IndexOf('-') > -1)
                     {
-                        string[] parentSep = ipropertyNode.Name.Split('-');
+                        string[] parentSep = propertyAttribute.Name.Split('-');
                         if (parentSep != null && parentSep.Length == 2)
                         {
                             prop = TypeDescriptor.GetProperties(currentObj).Find(parentSep[0], ignoreCase);
@@ -1313,7 +1313,7 @@ namespace Infragistics.Win.UltraWinGauge
                     }
                     else
                     {
-                        prop = TypeDescriptor.GetProperties(parentObject).Find(ipropertyNode.Name, ignoreCase);
+                        prop = TypeDescriptor.GetProperties(parentObject).Find(propertyAttribute.Name, ignoreCase);
                     }
 
                     if (prop != null)
@@ -1323,7 +1323,7 @@ namespace Infragistics.Win.UltraWinGauge
                         if (prop.IsReadOnly)
                             continue;
 
-                        value = ipropertyNode.Value;
+                        value = propertyAttribute.Value;
 
                         // A property typed object is also attempted, using whatever converter it
                         // reports.
@@ -1384,13 +1384,13 @@ namespace Infragistics.Win.UltraWinGauge
                                 // nested object is reset and loaded in full.
                                 if (propCollection != null && propCollection[newProp.Name] != null)
                                 {
-                                    XmlAttribute appEx2 = filterNode.OwnerDocument.CreateAttribute("AppearanceProperties");
+                                    XmlAttribute appearanceAttr = filterNode.OwnerDocument.CreateAttribute("AppearanceProperties");
 
                                     XmlElement circularNode = filterNode.OwnerDocument.CreateElement(newProp.Name);
                                     filterNode.AppendChild(circularNode);
                                     newFilterNode = circularNode;
-                                    ((XmlElement)circularNode).Attributes.Append(appEx2);
-                                    appEx2.Value = "*";
+                                    circularNode.Attributes.Append(appearanceAttr);
+                                    appearanceAttr.Value = "*";
                                 }
                             }
 

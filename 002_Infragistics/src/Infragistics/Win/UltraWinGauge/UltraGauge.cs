@@ -472,16 +472,16 @@ namespace Infragistics.Win.UltraWinGauge
 			//
 			if (DraggingPrimitive != null)
 			{
-				RadialGaugeNeedle n = DraggingPrimitive.Element as RadialGaugeNeedle;
+				RadialGaugeNeedle needle = DraggingPrimitive.Element as RadialGaugeNeedle;
 
-				if (null != n)
+				if (null != needle)
 				{
-					RadialGaugeScale scale = n.Scale;
+					RadialGaugeScale scale = needle.Scale;
 					if (null != scale)
 					{
 						object value = scale.MapInverse(p);
 						if (null != value)
-							n.Value = value;
+							needle.Value = value;
 					}
 				}
 			}

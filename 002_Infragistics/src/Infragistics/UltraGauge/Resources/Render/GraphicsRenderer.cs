@@ -855,10 +855,10 @@ namespace Infragistics.UltraGauge.Resources.Render
 					// The brush bounds are the primitive's bounds transformed by the matrix.
 					PointF[] boundsPoints = new PointF[]
 					{
-						new PointF( (float)bounds.Left, (float)bounds.Top ),
-						new PointF( (float)bounds.Right, (float)bounds.Top ),
-						new PointF( (float)bounds.Left, (float)bounds.Bottom ),
-						new PointF( (float)bounds.Right, (float)bounds.Bottom )
+						new PointF( bounds.Left, bounds.Top ),
+						new PointF( bounds.Right, bounds.Top ),
+						new PointF( bounds.Left, bounds.Bottom ),
+						new PointF( bounds.Right, bounds.Bottom )
 					};
 
 					matrix.TransformPoints( boundsPoints );
