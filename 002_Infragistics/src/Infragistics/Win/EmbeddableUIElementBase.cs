@@ -431,7 +431,7 @@ namespace Infragistics.Win {
 			{
 				// The cursor position is only checked when the owner turns hot-tracking on for
 				// this context.
-				return this.Owner.IsHotTrackingEnabled( this.OwnerContext ) ? this.IsMouseOverElement : false;
+				return this.Owner.IsHotTrackingEnabled( this.OwnerContext ) && this.IsMouseOverElement;
 			}
 		}
 
@@ -448,14 +448,14 @@ namespace Infragistics.Win {
 			{
 				// Without a live control handle, PointToClient cannot map the cursor, so the
 				// result is false.
-				Control owner = this.Owner.GetControl( this.OwnerContext );
-				if ( owner == null || !owner.IsHandleCreated || owner.IsDisposed )
+				Control control = this.Owner.GetControl( this.OwnerContext );
+				if ( control == null || !control.IsHandleCreated || control.IsDisposed )
 					return false;
 
 				Point ptMousePos = Cursor.Position;
 				// Cursor.Position is in screen coordinates. Rect is compared in the control's
 				// client coordinates.
-				ptMousePos = owner.PointToClient( ptMousePos );
+				ptMousePos = control.PointToClient( ptMousePos );
 
 				Rectangle rect = this.Rect;
 
@@ -624,7 +624,7 @@ namespace Infragistics.Win {
 			if ( this.Owner != null )
 			{
 				
-				bool  bIsBeforeEnterEditMode = false;
+				bool  isButton = false;
 							
 				System.Windows.Forms.Control control = this.Owner.GetControl(this.OwnerContext);
 
@@ -637,12 +637,12 @@ namespace Infragistics.Win {
 					SpinButtonUIElement spinUIElement = pointElement == null ? null : (SpinButtonUIElement)pointElement.GetAncestor(typeof(SpinButtonUIElement));
 					ButtonUIElementBase buttonUIElement = pointElement == null ? null : (ButtonUIElementBase)pointElement.GetAncestor(typeof(ButtonUIElementBase));
 					
-					bIsBeforeEnterEditMode = (null != spinUIElement || null != buttonUIElement);
+					isButton = (null != spinUIElement || null != buttonUIElement);
 				}
 				
 				// The return value of OnEditorClick decides whether OnClick skips the base
 				// handler.
-				return this.Owner.OnEditorClick( this, new EmbeddableClickEventArgs( this, bIsBeforeEnterEditMode ) );
+				return this.Owner.OnEditorClick( this, new EmbeddableClickEventArgs( this, isButton ) );
 			}
 			return false;
 		}

@@ -357,10 +357,10 @@ namespace Infragistics.Win.FormattedLinkLabel
 		{
 			get 
 			{
-				string btn = this.Editor.BaseURL;
-				if ( btn == null || btn.Length == 0 )
-					btn = FormattedLinkEditor.BaseURLDefault;
-				return btn;
+				string baseURL = this.Editor.BaseURL;
+				if ( baseURL == null || baseURL.Length == 0 )
+					baseURL = FormattedLinkEditor.BaseURLDefault;
+				return baseURL;
 			}
 		}
 		bool IFormattedLinkLabelOwner.ShouldIncludeSpaceAfterParagraph

@@ -93,14 +93,14 @@ namespace Infragistics.Win.Notifications
                 settingsResolved.ResolveAppearance(ref resolvedAppearanceData, ref appearancePropertyFlags);
 
                 // At this point we need to check have the visibility settings (via the enum) or the image/image background we can support.
-                bool haveImageBroperties = resolvedAppearanceData.Image != null || resolvedAppearanceData.ImageBackground != null;
+                bool haveImageProperties = resolvedAppearanceData.Image != null || resolvedAppearanceData.ImageBackground != null;
                 var haveText = !string.IsNullOrEmpty(notificationProvider.NotificationBadgeText);
                 // NonNullOrEmpty hides the badge only when there is neither text nor an image or
                 // image background. Any other visibility value except Never shows the badge even
                 // when it is empty.
                 if (visibility == NotificationBadgeVisibility.NonNullOrEmpty &&
                     !haveText &&
-                    !haveImageBroperties)
+                    !haveImageProperties)
                     return false;
 
                 // If the notification UI element is positioned relative the the resizing handle, it must be
@@ -133,7 +133,7 @@ namespace Infragistics.Win.Notifications
                 // Text is measured directly. With no text and no image, "0" is measured instead.
                 // Both cases need the font; an image-only badge takes its size from the image and
                 // skips the font resolve.
-                if (haveText || !haveImageBroperties)
+                if (haveText || !haveImageProperties)
                 {
                     // Update our appearance data to include font since we are going to measure our string.
                     appearancePropertyFlags = AppearancePropFlags.FontData;
@@ -494,16 +494,15 @@ namespace Infragistics.Win.Notifications
         {
             if (this.willDrawShadow)
             {
-                Rectangle r;
+                Rectangle imageBackgroundRect;
 
                 // A transparent border lets the image background fill the whole rect. Otherwise it
                 // stays inside the borders. Either way, the shadow strip is then removed.
                 if (drawParams.AppearanceData.BorderAlpha == Alpha.Transparent)
-                    r = this.Rect;
+                    imageBackgroundRect = this.Rect;
                 else
-                    r = this.RectInsideBorders;
+                    imageBackgroundRect = this.RectInsideBorders;
 
-                Rectangle imageBackgroundRect = r;
                 Rectangle adjustedRect = AdjustRectForShadow(imageBackgroundRect);
                 drawParams.DrawImageBackground(ref drawParams.AppearanceData, adjustedRect, drawParams.InvalidRect, drawParams.IsElementEnabled);
             }

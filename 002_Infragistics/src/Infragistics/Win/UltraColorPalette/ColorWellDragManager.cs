@@ -231,7 +231,7 @@ namespace Infragistics.Win.UltraColorPalette
 			this.dragDropIndicatorManager.ShowDragIndicator(dragPoint);
 
 			// determine where we are over
-			Point pCpr = this.ColorPalette.PointToClient(mousePos);
+			Point paletteClientPoint = this.ColorPalette.PointToClient(mousePos);
 			// Tracks whether a drop indicator was shown in this pass; when none was, the indicator
 			// is hidden at the end.
 			bool dropIndicatorVisible = false;
@@ -239,7 +239,7 @@ namespace Infragistics.Win.UltraColorPalette
 
 			// ElementFromPoint returns null when the cursor is outside the palette, which leaves
 			// the drop invalid.
-			UIElement colorPaletteElem = this.ColorPalette.UIElement.ElementFromPoint(pCpr);
+			UIElement colorPaletteElem = this.ColorPalette.UIElement.ElementFromPoint(paletteClientPoint);
 			
 			if (colorPaletteElem != null)
 			{
@@ -258,7 +258,7 @@ namespace Infragistics.Win.UltraColorPalette
 						this.isDropValid = true;
 						// Over a gap or a non-well element in the custom row, the nearest well is
 						// used as the target.
-						dropColorWellUIElement = parentCustomPaletteUIElement.FindClosestColorWellUIElement(pCpr);
+						dropColorWellUIElement = parentCustomPaletteUIElement.FindClosestColorWellUIElement(paletteClientPoint);
 					}
 				}
 
@@ -272,7 +272,7 @@ namespace Infragistics.Win.UltraColorPalette
 					// The cursor's side of the well's centre decides whether the colour is
 					// inserted before or after it. Example: a well at Left 40 and Width 16 has its
 					// centre at 48, so X 50 gives Far.
-					indicatorAlignment = pCpr.X > xCenterOfDropColorWell ? IndicatorAlignment.Far : IndicatorAlignment.Near;
+					indicatorAlignment = paletteClientPoint.X > xCenterOfDropColorWell ? IndicatorAlignment.Far : IndicatorAlignment.Near;
 					this.dragDropIndicatorManager.ShowDropIndicator(screenRect, this.indicatorAlignment, Orientation.Vertical);
 					this.isDropValid = true;
 					dropIndicatorVisible = true;

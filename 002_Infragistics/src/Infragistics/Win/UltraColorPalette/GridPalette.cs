@@ -87,21 +87,21 @@ namespace Infragistics.Win.UltraColorPalette
 
                 if (destinationType == typeof(InstanceDescriptor) && value is GridPaletteColumn)
                 {
-                    GridPaletteColumn cal = (GridPaletteColumn)value;
+                    GridPaletteColumn column = (GridPaletteColumn)value;
 
                     // The type and argument lists stay empty, so the lookup selects the public
                     // parameterless constructor and the call passes no arguments.
                     List<Type> types = new List<Type>();
                     List<Object> properties = new List<Object>();
 
-                    ConstructorInfo constructor = cal.GetType().GetConstructor(types.ToArray());
+                    ConstructorInfo constructor = column.GetType().GetConstructor(types.ToArray());
                     if (null != constructor)
                     {
                         // This value is passed as isComplete. A column with non-default values
                         // gives false, so the designer also writes its properties. A column with
                         // only defaults gives true, and the constructor call alone is enough.
-                        bool needsPropertiesSerialized = !cal.ShouldSerializeHelper(true);
-                        return new InstanceDescriptor(constructor, properties.ToArray(), needsPropertiesSerialized);
+                        bool isComplete = !column.ShouldSerializeHelper(true);
+                        return new InstanceDescriptor(constructor, properties.ToArray(), isComplete);
                     }
                 }
 

@@ -391,7 +391,7 @@ namespace Infragistics.Win.UltraWinEditors
 		internal static AppStyleProperty[] GetCustomProperties( ComponentType component )
 		{
 			object[] tmpProps = StyleUtils.GetCustomPropertiesInfo();
-			ArrayList moveRoles = new ArrayList();
+			ArrayList properties = new ArrayList();
 
 			for ( int i = 0; i < tmpProps.Length; i += STEP )
 			{
@@ -414,11 +414,11 @@ namespace Infragistics.Win.UltraWinEditors
 					if ( descRes != null && descRes.Length > 0 )
 						prop.Description = Infragistics.Shared.ResourceStrings.GetString(descRes);
 
-					moveRoles.Add( prop );
+					properties.Add( prop );
 				}
 			}
 
-			return (AppStyleProperty[])moveRoles.ToArray( typeof(Infragistics.Win.AppStyling.Definitions.AppStyleProperty) );
+			return (AppStyleProperty[])properties.ToArray( typeof(Infragistics.Win.AppStyling.Definitions.AppStyleProperty) );
 		}
 
 		#endregion //CustomProperties
@@ -460,7 +460,7 @@ namespace Infragistics.Win.UltraWinEditors
 					break;
 			}
 
-			return (int)index;
+			return index;
 		}
 
 		internal static void DebugComponents( ComponentType componentType )
@@ -583,16 +583,16 @@ namespace Infragistics.Win.UltraWinEditors
 			if ( arr2 == null || arr2.Length == 0 )
 				return arr1;
 
-			string[] moveStr = new string[arr1.Length + arr2.Length];
+			string[] combined = new string[arr1.Length + arr2.Length];
 			int j = 0;
 
 			for ( int i = 0; i < arr1.Length; i++ )
-				moveStr[j++] = arr1[i];
+				combined[j++] = arr1[i];
 
 			for ( int i = 0; i < arr2.Length; i++ )
-				moveStr[j++] = arr2[i];
+				combined[j++] = arr2[i];
 
-			return moveStr;
+			return combined;
 		}
 
 		internal static string[] GetRoleNames(StyleUtils.Role[] roles)
@@ -634,8 +634,8 @@ namespace Infragistics.Win.UltraWinEditors
 		/// </summary>
 		internal static void GetRolesHelper( out string[] roleNames, out UIRoleDefinition[] roleDefs, ComponentType matchComponent, bool getRoleNames, bool getRoleDefs )
 		{
-			ArrayList roleDefMoveRoles = getRoleDefs ? new ArrayList() : null;
-			ArrayList roleNameMoveRoles = getRoleNames ? new ArrayList() : null;
+			ArrayList roleDefList = getRoleDefs ? new ArrayList() : null;
+			ArrayList roleNameList = getRoleNames ? new ArrayList() : null;
 
 			for ( int i = 0; i < ROLES.Length; i += ROLES_STEP )
 			{
@@ -653,19 +653,19 @@ namespace Infragistics.Win.UltraWinEditors
 					RoleState validStates = (RoleState)ROLES[i + ROLES_STATES];
 					SupportedRoleProperties supportedProperties = (SupportedRoleProperties)ROLES[i + ROLES_SUPPORTED_PROPERTIES];
 
-					if ( roleDefMoveRoles != null )
+					if ( roleDefList != null )
 					{
 						UIRoleDefinition uirole = new UIRoleDefinition( roleName, baseRoleNameStr, validStates, supportedProperties );
-						roleDefMoveRoles.Add( uirole );	
+						roleDefList.Add( uirole );	
 					}
 
-					if ( roleNameMoveRoles != null )
-						roleNameMoveRoles.Add( roleName );
+					if ( roleNameList != null )
+						roleNameList.Add( roleName );
 				}
 			}
 
-			roleDefs = roleDefMoveRoles == null ? null : (UIRoleDefinition[])roleDefMoveRoles.ToArray( typeof(UIRoleDefinition) );
-			roleNames = roleNameMoveRoles == null ? null : (string[])roleNameMoveRoles.ToArray( typeof(string) );
+			roleDefs = roleDefList == null ? null : (UIRoleDefinition[])roleDefList.ToArray( typeof(UIRoleDefinition) );
+			roleNames = roleNameList == null ? null : (string[])roleNameList.ToArray( typeof(string) );
 		}
 
 		#endregion //Roles

@@ -123,17 +123,17 @@ namespace Infragistics.Win.UltraWinEditors
         /// </summary>
         private void ResolveDefaultAppearance(ref AppearanceData appearance, ref AppearancePropFlags requestedProps)
         {
-            AppearancePropFlags requestedProps2 = (AppearancePropFlags)0;
-            requestedProps2 |= AppearancePropFlags.BorderColor;
+            AppearancePropFlags borderColorFlag = (AppearancePropFlags)0;
+            borderColorFlag |= AppearancePropFlags.BorderColor;
 
             // Supplies WindowText only when a border color is requested and nothing has set one
             // yet. The flag is then cleared so later steps do not resolve it again.
-            if ((requestedProps & requestedProps2) == requestedProps2)
+            if ((requestedProps & borderColorFlag) == borderColorFlag)
             {
-                if (appearance.HasPropertyBeenSet(requestedProps2) == false)
+                if (appearance.HasPropertyBeenSet(borderColorFlag) == false)
                 {
                     appearance.BorderColor = System.Drawing.SystemColors.WindowText;
-                    requestedProps &= ~requestedProps2;
+                    requestedProps &= ~borderColorFlag;
                 }
             }
         }
@@ -149,18 +149,18 @@ namespace Infragistics.Win.UltraWinEditors
 		{
 			get
 			{
-                UltraCheckEditor rb = this.CheckControl;
+                UltraCheckEditor checkControl = this.CheckControl;
 
                 // The border style lives on the control when there is one, so getting and setting
                 // it here stays in step with the control.
-                return rb == null ? base.BorderStyle : rb.BorderStyle;
+                return checkControl == null ? base.BorderStyle : checkControl.BorderStyle;
 			}
 			set
 			{
-                UltraCheckEditor rb = this.CheckControl;
+                UltraCheckEditor checkControl = this.CheckControl;
 
-                if (rb != null)
-                    rb.BorderStyle = value;
+                if (checkControl != null)
+                    checkControl.BorderStyle = value;
                 else
 				    base.BorderStyle = value;
 			}

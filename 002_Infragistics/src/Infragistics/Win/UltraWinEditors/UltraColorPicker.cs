@@ -322,7 +322,7 @@ namespace Infragistics.Win.UltraWinEditors
                 if  (value == colorValue )
                     return;
 
-                Color opaqueColor = value;
+                Color resolvedColor = value;
                 bool useDefault = false;
 
                 // An empty color is replaced with the default color unless AllowEmpty is true.
@@ -340,10 +340,10 @@ namespace Infragistics.Win.UltraWinEditors
 
                 // The replaced value is what gets stored, so the getter and the events both see
                 // the substituted color.
-                opaqueColor = useDefault ? DefaultColorResolved : value;
+                resolvedColor = useDefault ? DefaultColorResolved : value;
 
 
-                colorValue = opaqueColor;
+                colorValue = resolvedColor;
 
                 // Outside edit mode the change is announced at once: text changed, value changed,
                 // then all four color events. In edit mode the value only goes to the editor, and
@@ -359,7 +359,7 @@ namespace Infragistics.Win.UltraWinEditors
                     this.OnAllColorChanged();
                 }
                 else
-                    this.ColorPickerEditor.Value = opaqueColor;
+                    this.ColorPickerEditor.Value = resolvedColor;
 
                 this.ControlUIElement.DirtyChildElements(true);
             }

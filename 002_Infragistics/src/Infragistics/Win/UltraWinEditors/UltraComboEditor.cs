@@ -706,14 +706,14 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 return false;
             }
-            bool flag = this.EditorWithCombo.DropDown();
+            bool droppedDown = this.EditorWithCombo.DropDown();
             // A null cursor is replaced by the default one after opening, so the pointer stays
             // visible over the list.
-            if (flag && (Cursor.Current == null))
+            if (droppedDown && (Cursor.Current == null))
             {
                 Cursor.Current = Cursors.Default;
             }
-            return flag;
+            return droppedDown;
         }
 
         public void CloseUp()
@@ -805,7 +805,7 @@ namespace Infragistics.Win.UltraWinEditors
                 // Reads the live edit text only once edit mode has fully started; while edit mode
                 // is still being entered the editor's text may not be set up, so the stored
                 // control text is used instead.
-                if ((!this.EditorWithCombo.IsInEditMode || this.EditorWithCombo.IsEnteringEditMode) ? false : true)
+                if (this.EditorWithCombo.IsInEditMode && !this.EditorWithCombo.IsEnteringEditMode)
                 {
                     text = this.EditorWithCombo.CurrentEditText;
                 }
@@ -813,10 +813,9 @@ namespace Infragistics.Win.UltraWinEditors
                 {
                     text = this.GetText();
                 }
-                string text2 = text;
                 // No selection and no text means an empty value: null when Nullable is set,
                 // otherwise an empty string, so callers never see null on a non-nullable control.
-                if ((this.cachedSelectedIndex == -1) && string.IsNullOrEmpty(text2))
+                if ((this.cachedSelectedIndex == -1) && string.IsNullOrEmpty(text))
                 {
                     if (this.Nullable)
                     {
@@ -845,34 +844,34 @@ namespace Infragistics.Win.UltraWinEditors
                     {
                         return null;
                     }
-                    string text3 = this.GetText();
+                    string storedText = this.GetText();
                     // In design mode the list is not searched and the raw text is returned; null
                     // text becomes an empty string unless Nullable is set.
-                    if (this.DesignMode || (text3 == null))
+                    if (this.DesignMode || (storedText == null))
                     {
-                        if (!this.Nullable && (text3 == null))
+                        if (!this.Nullable && (storedText == null))
                         {
                             return string.Empty;
                         }
-                        return text3;
+                        return storedText;
                     }
-                    IValueList valueList3 = this.ValueList;
-                    if (valueList3 != null)
+                    IValueList itemList = this.ValueList;
+                    if (itemList != null)
                     {
-                        bool flag;
+                        bool isValidConversion;
                         int index = -1;
                         // The text is passed through the data filter first; the list is searched
                         // only when the filter reports a usable result, otherwise index stays -1.
-                        object filteredValue = this.EditorWithCombo.GetDataFilteredDestinationValue(text3, ConversionDirection.DisplayToEditor, out flag, this.Owner, this);
-                        if (flag)
+                        object filteredValue = this.EditorWithCombo.GetDataFilteredDestinationValue(storedText, ConversionDirection.DisplayToEditor, out isValidConversion, this.Owner, this);
+                        if (isValidConversion)
                         {
-                            valueList3.GetText(filteredValue, ref index);
+                            itemList.GetText(filteredValue, ref index);
                         }
                         // The text matches no item, so in DropDown style the free text itself is
                         // the value.
                         if (index == -1)
                         {
-                            return text3;
+                            return storedText;
                         }
                         // A match is cached so later reads of SelectedItem and SelectedIndex agree
                         // with this value without searching again.
@@ -880,7 +879,7 @@ namespace Infragistics.Win.UltraWinEditors
                     }
                     else
                     {
-                        return text3;
+                        return storedText;
                     }
                 }
                 bool displayIsValue = false;
@@ -902,10 +901,10 @@ namespace Infragistics.Win.UltraWinEditors
                 else if (!object.Equals(value, this.Value))
                 {
                     string text = this.GetText();
-                    int cachedSelectedIndex = this.cachedSelectedIndex;
+                    int previousSelectedIndex = this.cachedSelectedIndex;
                     // A null or DBNull value is applied only when something is currently shown or
                     // selected; clearing an already empty control does nothing.
-                    if ((value != null) && (value != DBNull.Value) || ((cachedSelectedIndex != -1) || ((text != null) && (text.Length != 0))))
+                    if ((value != null) && (value != DBNull.Value) || ((previousSelectedIndex != -1) || ((text != null) && (text.Length != 0))))
                     {
                         // In edit mode the editor owns the value and raises its own change
                         // notifications; this control's events fire later through OnValueChanged.
@@ -930,7 +929,7 @@ namespace Infragistics.Win.UltraWinEditors
                             {
                                 base.OnTextChanged(new EventArgs());
                             }
-                            if (cachedSelectedIndex != this.cachedSelectedIndex)
+                            if (previousSelectedIndex != this.cachedSelectedIndex)
                             {
                                 this.FireSelectionChanged(new EventArgs());
                             }
@@ -1523,13 +1522,13 @@ namespace Infragistics.Win.UltraWinEditors
                 {
                     // Tracks whether the text changed so the finally block raises events even if
                     // conversion or lookup throws part way through.
-                    bool flag = false;
-                    int cachedSelectedIndex = this.cachedSelectedIndex;
+                    bool textChanged = false;
+                    int previousSelectedIndex = this.cachedSelectedIndex;
                     try
                     {
                         if (value != this.GetText())
                         {
-                            flag = true;
+                            textChanged = true;
                             // Display text is converted through the data filter before the list
                             // lookup, so a filter can map display strings to stored values.
                             object filteredValue = this.EditorWithCombo.GetDataFilteredDestinationValue(value, ConversionDirection.DisplayToEditor, this.Owner, this);
@@ -1566,14 +1565,14 @@ namespace Infragistics.Win.UltraWinEditors
                         // In edit mode only Modified and the property notification are raised
                         // here; ValueChanged, TextChanged and SelectionChanged come from the
                         // editor through OnValueChanged.
-                        if (flag)
+                        if (textChanged)
                         {
                             base.Modified = true;
                             if (!this.EditorWithCombo.IsInEditMode)
                             {
                                 this.FireValueChanged(new EventArgs());
                                 base.OnTextChanged(new EventArgs());
-                                if (cachedSelectedIndex != this.cachedSelectedIndex)
+                                if (previousSelectedIndex != this.cachedSelectedIndex)
                                 {
                                     this.FireSelectionChanged(new EventArgs());
                                 }
@@ -1613,7 +1612,7 @@ namespace Infragistics.Win.UltraWinEditors
             }
             set
             {
-                int cachedSelectedIndex = this.cachedSelectedIndex;
+                int previousSelectedIndex = this.cachedSelectedIndex;
                 string text = this.GetText();
                 // An item not in Items gives index -1, which clears the selection.
                 int index = (value != null) ? this.Items.IndexOf(value) : -1;
@@ -1639,7 +1638,7 @@ namespace Infragistics.Win.UltraWinEditors
                 // Text is rebuilt from the new index before events fire, so handlers read the new
                 // text.
                 this.SynchronizeText();
-                if (cachedSelectedIndex != this.cachedSelectedIndex)
+                if (previousSelectedIndex != this.cachedSelectedIndex)
                 {
                     this.FireValueChanged(new EventArgs());
                     this.FireSelectionChanged(new EventArgs());
@@ -1674,7 +1673,7 @@ namespace Infragistics.Win.UltraWinEditors
                 }
                 else if (value != this.cachedSelectedIndex)
                 {
-                    int cachedSelectedIndex = this.cachedSelectedIndex;
+                    int previousSelectedIndex = this.cachedSelectedIndex;
                     string text = this.GetText();
                     int newValue = value;
                     // An out-of-range index, such as -5 or Items.Count, is turned into -1 instead
@@ -1684,7 +1683,7 @@ namespace Infragistics.Win.UltraWinEditors
                     this.SynchronizeText();
                     // Events fire only when the index actually changed after clamping; for example
                     // setting 99 with 3 items and nothing selected stays at -1 and raises nothing.
-                    if (cachedSelectedIndex != this.cachedSelectedIndex)
+                    if (previousSelectedIndex != this.cachedSelectedIndex)
                     {
                         this.FireValueChanged(new EventArgs());
                         this.FireSelectionChanged(new EventArgs());
@@ -1858,20 +1857,20 @@ namespace Infragistics.Win.UltraWinEditors
             }
             set
             {
-                bool flag = false;
+                bool changed = false;
                 // Both the copy and the control editor are updated, and one change is reported if
                 // either changed.
                 if (this.EditorWithComboCopy.AutoCompleteIgnoreDiacritics != value)
                 {
                     this.EditorWithComboCopy.AutoCompleteIgnoreDiacritics = value;
-                    flag = true;
+                    changed = true;
                 }
                 if (this.EditorWithCombo.AutoCompleteIgnoreDiacritics != value)
                 {
                     this.EditorWithCombo.AutoCompleteIgnoreDiacritics = value;
-                    flag = true;
+                    changed = true;
                 }
-                if (flag)
+                if (changed)
                 {
                     this.NotifyPropChange(PropertyID.AutoCompleteIgnoreDiacritics);
                 }
@@ -2007,9 +2006,9 @@ namespace Infragistics.Win.UltraWinEditors
         {
             // Indexes are bounds-checked against Items.Count because the list may have shrunk
             // since the last index was stored; a stale index counts as a null data value.
-            object obj2 = ((lastSelectedIndex != -1) && (lastSelectedIndex < this.Items.Count)) ? ((object)this.Items[lastSelectedIndex].DataValue) : null;
-            object obj3 = ((this.cachedSelectedIndex != -1) && (this.cachedSelectedIndex < this.Items.Count)) ? ((object)this.Items[this.cachedSelectedIndex].DataValue) : null;
-            return (obj2 != obj3);
+            object previousDataValue = ((lastSelectedIndex != -1) && (lastSelectedIndex < this.Items.Count)) ? this.Items[lastSelectedIndex].DataValue : null;
+            object currentDataValue = ((this.cachedSelectedIndex != -1) && (this.cachedSelectedIndex < this.Items.Count)) ? this.Items[this.cachedSelectedIndex].DataValue : null;
+            return (previousDataValue != currentDataValue);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), LocalizedDescription("LD_UltraComboEditor_P_ItemAppearance"), LocalizedCategory("LC_Appearance")]
@@ -2420,11 +2419,11 @@ namespace Infragistics.Win.UltraWinEditors
         {
             if (this.IsValueProvidedByCheckedItems)
             {
-                string str = this.GetText();
+                string text = this.GetText();
                 string currentEditText = base.Editor.CurrentEditText;
-                bool flag = !string.Equals(str, currentEditText);
+                bool textChanged = !string.Equals(text, currentEditText);
                 this.FireValueChanged(EventArgs.Empty);
-                if (flag)
+                if (textChanged)
                 {
                     this.SetText(currentEditText);
                     this.CheckedListSettings.SetControlTextHelper(currentEditText, false);
@@ -2436,10 +2435,10 @@ namespace Infragistics.Win.UltraWinEditors
                 string text = this.GetText();
                 EditorWithCombo editorWithCombo = null;
                 EditorWithCombo.AutoCompleteInfo autoCompleteModeInfo = null;
-                EditorWithCombo combo2 = this.EditorWithCombo;
-                if ((combo2 != null) && combo2.IsInEditMode)
+                EditorWithCombo comboEditor = this.EditorWithCombo;
+                if ((comboEditor != null) && comboEditor.IsInEditMode)
                 {
-                    editorWithCombo = combo2;
+                    editorWithCombo = comboEditor;
                 }
                 if (editorWithCombo != null)
                 {
@@ -2450,9 +2449,9 @@ namespace Infragistics.Win.UltraWinEditors
                 // recomputed, so suggestions do not reselect items as the user types.
                 if ((autoCompleteModeInfo != null) && (autoCompleteModeInfo.IsFilteredDropDownVisible && autoCompleteModeInfo.IsProcessingTextChanged))
                 {
-                    string str3 = editorWithCombo.CurrentEditText;
-                    this.SetText(str3);
-                    if (!string.Equals(str3, text))
+                    string editText = editorWithCombo.CurrentEditText;
+                    this.SetText(editText);
+                    if (!string.Equals(editText, text))
                     {
                         this.OnTextChanged(EventArgs.Empty);
                     }
@@ -2462,7 +2461,7 @@ namespace Infragistics.Win.UltraWinEditors
                 {
                     // The previous index is kept to decide afterwards whether the selected data
                     // value changed.
-                    int cachedSelectedIndex = this.cachedSelectedIndex;
+                    int previousSelectedIndex = this.cachedSelectedIndex;
                     if (this.cachedSelectedIndex != this.EditorWithCombo.SelectedIndex)
                     {
                         this.cachedSelectedIndex = this.EditorWithCombo.SelectedIndex;
@@ -2489,7 +2488,7 @@ namespace Infragistics.Win.UltraWinEditors
                     this.SynchWithCurrencyManagerHelper();
                     // ValueChanged fires when the selected item's data value changed, or in
                     // DropDown style when only the free text changed.
-                    if (this.HasSelectedItemDataValueChanged(cachedSelectedIndex))
+                    if (this.HasSelectedItemDataValueChanged(previousSelectedIndex))
                     {
                         base.Modified = true;
                         this.FireValueChanged(args);
@@ -2520,10 +2519,10 @@ namespace Infragistics.Win.UltraWinEditors
                     string text = this.GetText();
                     // A cached index outside the list after the change counts as empty text, so
                     // the text is searched again.
-                    string str2 = ((this.cachedSelectedIndex >= 0) && (this.cachedSelectedIndex < this.Items.Count)) ? valueList.GetText(this.cachedSelectedIndex) : string.Empty;
+                    string cachedItemText = ((this.cachedSelectedIndex >= 0) && (this.cachedSelectedIndex < this.Items.Count)) ? valueList.GetText(this.cachedSelectedIndex) : string.Empty;
                     // When the items changed and the shown text no longer matches the cached item,
                     // the index is found again by text; unmatched text gives -1.
-                    if (text != str2)
+                    if (text != cachedItemText)
                     {
                         int editIndex = -1;
                         valueList.GetValue(text, ref editIndex);
@@ -2668,10 +2667,10 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 // The flag is raised around the TextBox change so that any focus side effect does
                 // not re-enter edit mode; the previous flag value is then restored.
-                bool dontEnterEditModeOnFocus = this.dontEnterEditModeOnFocus;
+                bool savedDontEnterEditModeOnFocus = this.dontEnterEditModeOnFocus;
                 this.dontEnterEditModeOnFocus = true;
                 base.ControlEditor.TextBox.HideSelection = false;
-                this.dontEnterEditModeOnFocus = dontEnterEditModeOnFocus;
+                this.dontEnterEditModeOnFocus = savedDontEnterEditModeOnFocus;
             }
             if (this.DropDownStyle == Infragistics.Win.DropDownStyle.DropDown)
             {
@@ -2808,15 +2807,15 @@ namespace Infragistics.Win.UltraWinEditors
             // checked value keeps the earlier one, and text not in the list leaves it unchanged.
             if (this.IsValueProvidedByCheckedItems)
             {
-                object obj2 = this.Value;
-                this.lastValidValue = (obj2 == null) ? this.lastValidValue : obj2;
+                object checkedValue = this.Value;
+                this.lastValidValue = (checkedValue == null) ? this.lastValidValue : checkedValue;
             }
             else
             {
-                object obj3;
-                if (this.IsItemInList(this.Text, out obj3))
+                object itemValue;
+                if (this.IsItemInList(this.Text, out itemValue))
                 {
-                    this.lastValidValue = obj3;
+                    this.lastValidValue = itemValue;
                 }
             }
             base.OnEnter(e);
@@ -2997,13 +2996,13 @@ namespace Infragistics.Win.UltraWinEditors
         {
             // The old manager is read from the field before the property may look up a new one, so
             // its handler can be detached.
-            CurrencyManager currencyManager = this.currencyManager;
-            CurrencyManager manager2 = this.CurrencyManager;
+            CurrencyManager previousManager = this.currencyManager;
+            CurrencyManager currentManager = this.CurrencyManager;
             // Handlers are moved and the selection synced only when the manager is different, so
             // repeated context changes do not double-subscribe.
-            if (currencyManager != manager2)
+            if (previousManager != currentManager)
             {
-                this.HookDataSourceEvents(false, currencyManager);
+                this.HookDataSourceEvents(false, previousManager);
                 this.HookDataSourceEvents(true);
                 this.SynchFromCurrencyManagerHelper();
             }

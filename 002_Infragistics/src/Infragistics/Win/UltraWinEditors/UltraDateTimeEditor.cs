@@ -1876,9 +1876,9 @@ namespace Infragistics.Win.UltraWinEditors
 			}
 			set
 			{
-                EditorWithMask dt = this.GetEditor();
+                EditorWithMask maskEditor = this.GetEditor();
 
-                object availableSpinIncrement = dt.SpinIncrement;
+                object availableSpinIncrement = maskEditor.SpinIncrement;
 
 				// An update happens when the editor's increment differs from value, or when the
 				// editor has none and value is a non-zero increment. Assigning null or a zero
@@ -1886,7 +1886,7 @@ namespace Infragistics.Win.UltraWinEditors
 				if ( ( null != availableSpinIncrement && ( false == ((DateTimeIncrement)availableSpinIncrement).Equals( value ) ) ) ||
 					( null == availableSpinIncrement && null != value && value.IsZero == false ) )
 				{
-					dt.SpinIncrement = value;
+					maskEditor.SpinIncrement = value;
 
 					if ( this.HasExternalEditor )
 						this.DateTimeEditorCopy.SpinIncrement = value;
@@ -2543,12 +2543,12 @@ namespace Infragistics.Win.UltraWinEditors
             Font usFont = null;
 
             AppearanceData appearance = new AppearanceData();
-            AppearancePropFlags boolDummy = AppearancePropFlags.FontName | AppearancePropFlags.Image |
+            AppearancePropFlags requestedProps = AppearancePropFlags.FontName | AppearancePropFlags.Image |
                 AppearancePropFlags.FontBold | AppearancePropFlags.FontItalic |
                 AppearancePropFlags.FontUnderline | AppearancePropFlags.FontStrikeout |
                 AppearancePropFlags.FontSize;
 
-            this.ResolveAppearance( ref appearance, ref boolDummy );
+            this.ResolveAppearance( ref appearance, ref requestedProps );
 
             // CreateFont may return a new font, which is disposed in finally. The control's own
             // Font is never disposed.

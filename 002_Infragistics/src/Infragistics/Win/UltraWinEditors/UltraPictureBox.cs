@@ -878,17 +878,17 @@ namespace Infragistics.Win.UltraWinEditors
 		{
 			get
 			{
-				object tmpObj;
+				object colorObj;
 
                 // On a cache miss, the resolved value is computed from ImageTransparentColor with
                 // Color.Empty as default, stored in the cache, and returned.
-                if (!StyleUtils.GetCachedPropertyVal(this, StyleUtils.CachedProperty.ImageTransparentColor, out tmpObj))
+                if (!StyleUtils.GetCachedPropertyVal(this, StyleUtils.CachedProperty.ImageTransparentColor, out colorObj))
 				{
-					tmpObj = StyleUtils.CachePropertyValue( this, StyleUtils.CachedProperty.ImageTransparentColor,
+					colorObj = StyleUtils.CachePropertyValue( this, StyleUtils.CachedProperty.ImageTransparentColor,
                         this.ImageTransparentColor, Color.Empty, Color.Empty);
 				}
 
-				return (System.Drawing.Color)tmpObj;
+				return (System.Drawing.Color)colorObj;
 			}
 		}
 		#endregion // ImageTransparentColorResolved

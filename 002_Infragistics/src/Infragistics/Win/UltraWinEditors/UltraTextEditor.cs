@@ -1126,11 +1126,11 @@ namespace Infragistics.Win.UltraWinEditors
 				if ( this.control.ContainsFocus )
 					return DefaultableBoolean.True;
 
-				UltraTextEditorUIElement control = this.control.UIElement;
+				UltraTextEditorUIElement uiElement = this.control.UIElement;
 
-				if ( null != control )
+				if ( null != uiElement )
 				{
-					if ( control.IsMouseOverElement )
+					if ( uiElement.IsMouseOverElement )
 						return DefaultableBoolean.True;
 					else
 						return DefaultableBoolean.False;

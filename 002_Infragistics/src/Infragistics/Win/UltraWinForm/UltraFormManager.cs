@@ -171,7 +171,7 @@ namespace Infragistics.Win.UltraWinForm
                     // Holds only the background flags that were still requested, so restoring them
                     // afterwards never re-requests a property that an earlier step already
                     // resolved.
-                    AppearancePropFlags extraRequestedProps1 = requestedProps & ownerOnlyFlags;
+                    AppearancePropFlags extraRequestedProps = requestedProps & ownerOnlyFlags;
                     requestedProps = requestedProps & ~ownerOnlyFlags;
 
                     // The owner role is optional. When OwnerUIRole is null both owner steps are
@@ -185,7 +185,7 @@ namespace Infragistics.Win.UltraWinForm
                     // Add back any requestedProps that we determined to be unresolved
                     // in case someone calls ResolveCaptionButtonAppearancePhase again.
                     //
-                    requestedProps = requestedProps | extraRequestedProps1;
+                    requestedProps = requestedProps | extraRequestedProps;
 
                     break;
                 // The Final phase applies only the defaults, to cover whatever remains unresolved.

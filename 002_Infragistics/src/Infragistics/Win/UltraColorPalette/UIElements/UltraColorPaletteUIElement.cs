@@ -464,16 +464,16 @@ namespace Infragistics.Win.UltraColorPalette.UIElements
 
 			if ( colorPalette.ShowOptionsButtonResolved )
 			{
-				Rectangle optionsBtn = customPaletteRect;
+				Rectangle optionsButtonRect = customPaletteRect;
 
 				// calculate position for the options button
 				//
-				optionsBtn.Size = metrics.OptionsButtonSize;
-				DrawUtility.AdjustHAlign( HAlign.Right, ref optionsBtn, customPaletteRect );
-				DrawUtility.AdjustVAlign( VAlign.Middle, ref optionsBtn, customPaletteRect );
+				optionsButtonRect.Size = metrics.OptionsButtonSize;
+				DrawUtility.AdjustHAlign( HAlign.Right, ref optionsButtonRect, customPaletteRect );
+				DrawUtility.AdjustVAlign( VAlign.Middle, ref optionsButtonRect, customPaletteRect );
 
 				UIElement optionsButton = this.OptionsButtonUIElement;
-				optionsButton.Rect = optionsBtn;
+				optionsButton.Rect = optionsButtonRect;
 
 				// add the options button
 				//
@@ -481,7 +481,7 @@ namespace Infragistics.Win.UltraColorPalette.UIElements
 
 				// Update the remaining Client Area
 				//
-				customPaletteRect.Width -= ( optionsBtn.Width + padding );
+				customPaletteRect.Width -= ( optionsButtonRect.Width + padding );
 
 				this.SetTabIndex( optionsButton );
 			}
@@ -705,19 +705,19 @@ namespace Infragistics.Win.UltraColorPalette.UIElements
 			{
 				// initialize the rect and position the element
 				//
-				Rectangle optionsBtn = customPaletteRect;
+				Rectangle optionsButtonRect = customPaletteRect;
 
-				optionsBtn.Size = metrics.OptionsButtonSize;
-				DrawUtility.AdjustHAlign( HAlign.Right, ref optionsBtn, customPaletteRect );
-				DrawUtility.AdjustVAlign( VAlign.Middle, ref optionsBtn, customPaletteRect );
+				optionsButtonRect.Size = metrics.OptionsButtonSize;
+				DrawUtility.AdjustHAlign( HAlign.Right, ref optionsButtonRect, customPaletteRect );
+				DrawUtility.AdjustVAlign( VAlign.Middle, ref optionsButtonRect, customPaletteRect );
 
 				UIElement optionsButton = this.OptionsButtonUIElement;
-				optionsButton.Rect = optionsBtn;
+				optionsButton.Rect = optionsButtonRect;
 				this.ChildElements.Add( optionsButton );
 
 				// Update the remaining Client Area
 				//
-				customPaletteRect.Width -= ( optionsBtn.Width + padding );
+				customPaletteRect.Width -= ( optionsButtonRect.Width + padding );
 
 				this.SetTabIndex( optionsButton );
 			}
