@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Threading.Tasks;
 using VALSALOR.Tools.ProcessMonitoring;
+using VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring;
 using VALSALOR.Tools.ProcessMonitoring.Configuration;
 using VALSALOR.Tools.ProcessMonitoring.Results;
 using Xunit;
@@ -121,8 +123,10 @@ namespace ProcessMonitoring.Tests
             }
         }
 
-        [Fact]
-        public void KillsTheProcessWhenAFileRuleOfTheFactoryFindsItsText()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void KillsTheProcessWhenAFileRuleOfTheFactoryFindsItsText(bool folderGoneForAWhile)
         {
             string folder = Path.Combine(Path.GetTempPath(), "monitored files " + Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
@@ -137,12 +141,21 @@ namespace ProcessMonitoring.Tests
                     containingText.TriggerData = new[] { "FATAL" };
                     var monitor = new ProcessMonitor();
                     monitor.ProcessMonitoringStarted += (s, e) =>
-                        Task.Delay(1500).ContinueWith(t => File.WriteAllText(Path.Combine(folder, "new.log"), "ok\nFATAL error\n"));
+                    {
+                        if (folderGoneForAWhile)
+                        {
+                            Directory.Delete(folder, true);
+                        }
+                        Task.Delay(1500).ContinueWith(t => File.WriteAllText(Path.Combine(Directory.CreateDirectory(folder).FullName, "new.log"), "ok\nFATAL error\n"));
+                    };
+                    string reasonSeenByTheListener = null;
+                    monitor.AbortConditionMonitorTriggered += (s, e) => reasonSeenByTheListener = ((IAbortConditionMonitor)s).AbortReason;
 
                     ProcessMonitoringResults result = monitor.Run(CancelledAfterAMinute(monitor, settings));
 
                     Assert.Equal(ProcessEndType.KilledByMonitor, result.EndType);
                     Assert.Equal("file " + Path.Combine(folder, "new.log") + " contains the string \"FATAL\"", result.TerminateReason);
+                    Assert.Equal(result.TerminateReason, reasonSeenByTheListener);
                     Assert.True(child.WaitForExit(10000));
                 }
                 finally
@@ -153,6 +166,36 @@ namespace ProcessMonitoring.Tests
                     }
                     Directory.Delete(folder, true);
                 }
+            }
+        }
+
+        [Fact]
+        public void AMemoryRuleKeepsReadingTheProcessWhenAnotherRuleOnTheSameProcessIsDisposed()
+        {
+            var processState = new ProcessStateProvider();
+            processState.Initialize(Process.GetCurrentProcess(), 1);
+            var disposedRule = new MemoryUsageAbsoluteAbortConditionMonitor(processState, MemoryUsageAbsoluteAbortConditionMonitor.MeasureMode.higherThen,
+                MemoryUsageAbsoluteAbortConditionMonitor.MemorySet.totalWorkingSet, 0, TimeSpan.FromSeconds(1), TimeSpan.FromSeconds(0.1));
+            Thread.Sleep(300);
+            double usedMb = processState.GetTotalMemoryUsageMb(TimeSpan.FromSeconds(0.1));
+            var keptRule = new MemoryUsageAbsoluteAbortConditionMonitor(processState, MemoryUsageAbsoluteAbortConditionMonitor.MeasureMode.higherThen,
+                MemoryUsageAbsoluteAbortConditionMonitor.MemorySet.totalWorkingSet, usedMb + 150, TimeSpan.FromSeconds(0.5), TimeSpan.FromSeconds(0.1));
+            disposedRule.Dispose();
+            byte[] block = new byte[300 << 20];
+            for (int i = 0; i < block.Length; i += 4096)
+            {
+                block[i] = 1;
+            }
+            try
+            {
+                keptRule.StartMonitoringAsync();
+
+                Assert.True(SpinWait.SpinUntil(() => keptRule.AbortConditionTriggered, 10000));
+            }
+            finally
+            {
+                keptRule.Dispose();
+                GC.KeepAlive(block);
             }
         }
     }

@@ -116,8 +116,17 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
 
             while (!StopMonitoringRequested)
             {
-                // update files to monitor list
-                currentFiles = GetCurrentExistingFiles();
+                // update files to monitor list; a directory that is gone or unreadable holds no
+                // files until it can be read again
+                try
+                {
+                    currentFiles = GetCurrentExistingFiles();
+                }
+                catch (Exception ex)
+                {
+                    log.Warn("cannot search [{0}]: {1}", directoryWithFilesToBeMonitored_lp.FullName, ex.Message);
+                    currentFiles = new List<string>();
+                }
                 // The loop runs over a copy, because items are removed from the list while it
                 // runs.
                 List<string> filesToMonitorCopy = new List<string>(filesToMonitor_lp);
@@ -141,6 +150,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
                 //check if content has changed
                 if (GetCurrentMonitorAbortConditionState())
                 {
+                    abortConditionTriggered_lp = true;
                     // raise process monitor triggered event
                     IAbortConditionMonitor.AbortConditionMonitorTriggeredEventHandler handlerTriggered = AbortConditionMonitorTriggered;
                     if (handlerTriggered != null)
@@ -149,7 +159,6 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
                     }
 
                     // terminate loop, this is the end of the monitoring thread
-                    abortConditionTriggered_lp = true;
                     break;
                 }
 
@@ -173,8 +182,8 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
 
             log.Trace("Searching all files within [{0}] matching filemask [{1}].", directoryWithFilesToBeMonitored_lp.FullName, filemaskForFilesToBeMonitored_lp);
 
-            // Only the top directory is searched. GetFiles throws if the directory does not exist,
-            // and this exception ends the thread or the constructor.
+            // Only the top directory is searched. GetFiles throws if the directory does not exist;
+            // the monitoring loop catches this, the constructor and the thread's first search don't.
             FileInfo[] files = directoryWithFilesToBeMonitored_lp.GetFiles(filemaskForFilesToBeMonitored_lp);
             foreach (FileInfo file in files)
             {

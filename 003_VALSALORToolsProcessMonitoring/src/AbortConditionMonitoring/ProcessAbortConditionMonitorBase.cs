@@ -22,8 +22,8 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
       public override void Dispose()
       {
          base.Dispose();
-         // Disposing stops the provider's sampling thread, which also stops sampling for every
-         // other monitor that shares the same provider.
+         // The provider's sampling thread stops only when the last monitor that shares it is
+         // disposed.
          if (this.processToMonitor != null)
          {
             this.processToMonitor.Dispose();            

@@ -17,6 +17,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
       private Process process;
       private int processUsesNCores;
       private Thread memoryAveragingThread;
+      private int runningUsers;
 
       public ProcessStateProvider() 
       {
@@ -45,7 +46,8 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
 
       public void Run()
       {
-         // Only the first call starts a sampling thread; later calls do nothing.
+         // Only the first call starts a sampling thread; later calls only count one more user.
+         Interlocked.Increment(ref this.runningUsers);
          if (this.memoryAveragingThread == null)
          {
             this.memoryAveragingThread = new System.Threading.Thread(MemoryAveraging);
@@ -249,8 +251,14 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
          return threads;
       }
 
+      /// <summary>
+      /// Each monitor that called Run disposes the provider once; the sampling thread stops when
+      /// the last of them does.
+      /// </summary>
       public void Dispose()
       {
+         if (Interlocked.Decrement(ref this.runningUsers) > 0)
+            return;
          if (this.memoryAveragingThread != null)
          {
             // Ends the sampling thread with Thread.Abort; the sampler catches ThreadAbortException

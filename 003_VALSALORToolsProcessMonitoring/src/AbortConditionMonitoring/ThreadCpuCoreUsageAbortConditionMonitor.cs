@@ -99,7 +99,7 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
             {
                log.Debug("removing monitor for thread #{0}", threadMonitor.MonitoredThread.ThreadId);
                lock (this.SingleThreadMonitors) this.SingleThreadMonitors.Remove(threadMonitor.MonitoredThread.ThreadId);
-               threadMonitor.StopMonitoring();
+               threadMonitor.Dispose();
             }
 
             #endregion
@@ -113,8 +113,8 @@ namespace VALSALOR.Tools.ProcessMonitoring.AbortConditionMonitoring
                   ProcessThreadStateProvider threadToMonitor = new ProcessThreadStateProvider();
                   threadToMonitor.Initialize(thread, this.processToMonitor);
                   // Every per-thread monitor receives the same process provider; its Run does
-                  // nothing after the first call, but disposing any monitor stops sampling for all
-                  // of them.
+                  // nothing after the first call but count one more user, and sampling stops when
+                  // the last of them is disposed.
                   var threadMonitor = new SingleThreadCpuCoreUsageAbortConditionMonitor(this.processToMonitor, threadToMonitor, this.usagePercent_lp,
                                           this.maximumTimespan, this.averagingTimespan);
                   lock (this.SingleThreadMonitors) this.SingleThreadMonitors.Add(thread.Id, threadMonitor);

@@ -65,12 +65,22 @@ namespace Infragistics.Win.UltraWinSpellChecker
 
 namespace Infragistics.Win.Serialization
 {
-    /// <summary>Binds the types of persisted settings; the stand-in leaves binding to the formatter.</summary>
+    /// <summary>
+    /// Binds the types of persisted settings: the library's own types and the colours they hold.
+    /// Any other type in a stream is refused before it is created.
+    /// </summary>
     public class Binder : System.Runtime.Serialization.SerializationBinder
     {
         public override Type BindToType(string assemblyName, string typeName)
         {
-            return null;
+            Type type = typeName == typeof(System.Drawing.Color).FullName
+                ? typeof(System.Drawing.Color)
+                : typeof(Binder).Assembly.GetType(typeName);
+            if (type == null)
+            {
+                throw new System.Runtime.Serialization.SerializationException("The settings hold a type that is not theirs: " + typeName);
+            }
+            return type;
         }
     }
 }

@@ -2007,8 +2007,10 @@ namespace Infragistics.Win.UltraColorPalette
                 this.ColumnWidth = paletteInfoStreamer.columnWidth;
                 this.RowHeight = paletteInfoStreamer.rowHeight;
 
-                this.Columns.InitializeFrom(paletteInfoStreamer.columns);
-                this.Rows.InitializeFrom(paletteInfoStreamer.rows);
+                if (paletteInfoStreamer.columns != null)
+                    this.Columns.InitializeFrom(paletteInfoStreamer.columns);
+                if (paletteInfoStreamer.rows != null)
+                    this.Rows.InitializeFrom(paletteInfoStreamer.rows);
             }
 
             if ((categories & PaletteInfoCategories.Miscellaneous) == PaletteInfoCategories.Miscellaneous)

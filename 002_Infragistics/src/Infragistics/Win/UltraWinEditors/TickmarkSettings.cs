@@ -120,7 +120,10 @@ namespace Infragistics.Win.UltraWinEditors
 			clone.defaultExtent = this.defaultExtent;
 
 			// Setters are used, so the same range and enum checks apply, and each change raises a
-			// notification on the clone. The appearance is not copied.
+			// notification on the clone. The appearance is cloned, so the two never share one.
+			if (this.HasAppearance)
+				clone.Appearance = (AppearanceBase)this.Appearance.Clone();
+
 			clone.Extent = this.Extent;
 			clone.Frequency = this.Frequency;
 			clone.Location = this.Location;

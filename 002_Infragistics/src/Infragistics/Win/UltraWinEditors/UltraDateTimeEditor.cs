@@ -1520,7 +1520,7 @@ namespace Infragistics.Win.UltraWinEditors
 			base.OnEnter(e);
 
 			// These snapshots are taken after base.OnEnter, so they hold the value as entered.
-			// AutoCorrectDate reverts to them on invalid text.
+			// AutoCorrectDate reverts to lastValidValue on invalid text.
 			this.lastOnEnterDate		= this.Value;
 			this.lastValidValue			= this.controlValue;
 		}
@@ -1579,9 +1579,7 @@ namespace Infragistics.Win.UltraWinEditors
 							break;
 
 						case InvalidTextBehavior.RevertToTodaysDate:
-							// This restores the value held when the control was entered (stored by
-							// OnEnter), not the calendar date of today.
-							useVal = this.lastOnEnterDate;				
+							useVal = System.DateTime.Today;
 							break;
 
 						case InvalidTextBehavior.RetainInvalidText:
